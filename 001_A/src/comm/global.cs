@@ -1,0 +1,9 @@
+namespace comm
+{
+    public class @global
+    {
+        public @global()
+        {
+        }
+    }
+}

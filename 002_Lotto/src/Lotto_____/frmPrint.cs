@@ -28,7 +28,7 @@ namespace Lotto프린터출력
         internal bool IsLicensed = false;
         internal double LeftMarginValue = 0;
         internal double TopMarginValue = 0;
-        private string 라이센스파일경로 = Application.StartupPath + "\\license.dat";
+        internal string 라이센스파일경로 = Application.StartupPath + "\\license.dat";
 
         [DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
         public static extern bool SetDefaultPrinter(string Name);
@@ -689,7 +689,7 @@ namespace Lotto프린터출력
         /// 이 컴퓨터의 맥어드레스 목록
         /// </summary>
         /// <returns></returns>
-        private List<string> Get맥어드레스목록()
+        internal List<string> Get맥어드레스목록()
         {
             List<string> lsts = new List<string>();
 

@@ -177,8 +177,8 @@ namespace Lotto프린터출력
                 return "수동";
             }
 
-            // No separator: boxes 1, 3, 7, 12, 30, 45 give "137123045".
-            return string.Join("",streachSplitedBarlist);
+            // Comma separated, as PrintPage splits it: boxes 1, 3, 7, 12, 30, 45 give "1,3,7,12,30,45".
+            return string.Join(",",streachSplitedBarlist);
         }
 
         bool isCreating = true;

@@ -6,7 +6,7 @@ namespace Resources
     {
         internal const int RowLength = 5;
 
-        internal static void PadRows(List<int[]> 게임목록)
+        internal static void Normalize(List<int[]> 게임목록)
         {
             while (게임목록.Count % RowLength != 0)
             {

@@ -8,7 +8,7 @@ namespace Resources
     {
         internal const int MaxDisplayedNumbers = 10;
 
-        internal static bool TryParseNumbers(string 입력, out int[] 번호목록, out string 사유)
+        internal static bool TryParseRow(string 입력, out int[] 번호목록, out string 사유)
         {
             번호목록 = null;
             사유 = null;
@@ -59,7 +59,7 @@ namespace Resources
             return true;
         }
 
-        internal static string BuildSummary(List<string> 알수없음, int 원본번호)
+        internal static string BuildMessage(List<string> 알수없음, int 원본번호)
         {
             List<string> 표시 = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(알수없음, MaxDisplayedNumbers));
             if (알수없음.Count > MaxDisplayedNumbers)

@@ -32,23 +32,21 @@ public class MainWindowTests
         return form;
     }
 
-    static T Field<T>(object form, string name) => (T)Ui.Get(form, name);
-
     [Fact]
     public void Start_ListsPrinters_AndStaysUnlicensedWithoutLicenceFile()
     {
         frmPrint form = Open(Ui.TempDir());
 
-        Assert.Contains("PDF", Field<ComboBox>(form, "cbxPrinters").Items.Cast<object>().Select(p => p.ToString()));
+        Assert.Contains("PDF", Ui.Get<ComboBox>(form, "cbxPrinters").Items.Cast<object>().Select(p => p.ToString()));
         Assert.Contains("(미인증버전)", form.Text);
         Assert.Contains("v1.0.0", form.Text);
         Assert.False(form.IsLicensed);
-        Assert.True(Field<ucLottoNumber>(form, "numbers1").Enabled);
-        Assert.False(Field<ucLottoNumber>(form, "numbers2").Enabled);
-        Assert.False(Field<ucLottoNumber>(form, "numbers5").Enabled);
-        Assert.False(Field<Control>(form, "btn여러장출력").Enabled);
-        Assert.False(Field<Control>(form, "btnExcel").Enabled);
-        Assert.False(Field<Control>(form, "btnExcelNew").Enabled);
+        Assert.True(Ui.Get<ucLottoNumber>(form, "numbers1").Enabled);
+        Assert.False(Ui.Get<ucLottoNumber>(form, "numbers2").Enabled);
+        Assert.False(Ui.Get<ucLottoNumber>(form, "numbers5").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btn여러장출력").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btnExcel").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btnExcelNew").Enabled);
         form.Close();
     }
 
@@ -61,7 +59,7 @@ public class MainWindowTests
 
         Assert.Contains("(오류)", form.Text);
         Assert.False(form.IsLicensed);
-        Assert.False(Field<Control>(form, "btnExcel").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btnExcel").Enabled);
         form.Close();
     }
 
@@ -70,9 +68,9 @@ public class MainWindowTests
     {
         string dir = Ui.TempDir();
         frmPrint form = Open(dir);
-        Field<TextBox>(form, "edLeftMargin").Text = "1.5";
-        Field<TextBox>(form, "edTopMargin").Text = "-2";
-        Field<ComboBox>(form, "cbxPrinters").SelectedItem = "PDF";
+        Ui.Get<TextBox>(form, "edLeftMargin").Text = "1.5";
+        Ui.Get<TextBox>(form, "edTopMargin").Text = "-2";
+        Ui.Get<ComboBox>(form, "cbxPrinters").SelectedItem = "PDF";
         form.Close();
 
         JObject saved = JObject.Parse(File.ReadAllText(Path.Combine(dir, "setting.json")));
@@ -80,8 +78,8 @@ public class MainWindowTests
         Assert.Equal(1.5, (double)saved["leftMargin"]);
 
         frmPrint again = Open(dir);
-        Assert.Equal("1.5", Field<TextBox>(again, "edLeftMargin").Text);
-        Assert.Equal("-2", Field<TextBox>(again, "edTopMargin").Text);
+        Assert.Equal("1.5", Ui.Get<TextBox>(again, "edLeftMargin").Text);
+        Assert.Equal("-2", Ui.Get<TextBox>(again, "edTopMargin").Text);
         Assert.Equal("PDF", again.SelectedPrinter);
         again.Close();
     }
@@ -91,7 +89,7 @@ public class MainWindowTests
     {
         frmPrint form = OpenReady();
 
-        List<Bitmap> pages = Ui.Preview(Field<PrintDocument>(form, "prn로또"), () => Ui.Click(form, "btn설정저장_Click"));
+        List<Bitmap> pages = Ui.Preview(Ui.Get<PrintDocument>(form, "prn로또"), () => Ui.Click(form, "btn설정저장_Click"));
 
         Bitmap page = Assert.Single(pages);
         Assert.Equal(3.27, page.Width / Ui.PageDpi, 2);
@@ -109,14 +107,14 @@ public class MainWindowTests
     public void PositionTestPrint_RefusesWithoutPrinterOrNumericMargins()
     {
         frmPrint form = Open(Ui.TempDir());
-        var document = Field<PrintDocument>(form, "prn로또");
+        var document = Ui.Get<PrintDocument>(form, "prn로또");
         List<Bitmap> pages = null;
 
         List<string> noPrinter = Ui.Run(() => pages = Ui.Preview(document, () => Ui.Click(form, "btn설정저장_Click")));
         Assert.Equal(new[] { "프린터를 선택해 주세요." }, noPrinter);
 
-        Field<ComboBox>(form, "cbxPrinters").SelectedItem = "PDF";
-        Field<TextBox>(form, "edLeftMargin").Text = "abc";
+        Ui.Get<ComboBox>(form, "cbxPrinters").SelectedItem = "PDF";
+        Ui.Get<TextBox>(form, "edLeftMargin").Text = "abc";
         List<string> badMargin = Ui.Run(() => pages = Ui.Preview(document, () => Ui.Click(form, "btn설정저장_Click")));
 
         Assert.Equal(new[] { "여백 값을 숫자로 입력해 주세요." }, badMargin);
@@ -137,8 +135,8 @@ public class MainWindowTests
     public void OneSlipPrint_MarksTypedNumbers_AndSideMarkForShortGame()
     {
         frmPrint form = OpenReady();
-        var row = Field<ucLottoNumber>(form, "numbers1");
-        var document = Field<PrintDocument>(form, "prn로또");
+        var row = Ui.Get<ucLottoNumber>(form, "numbers1");
+        var document = Ui.Get<PrintDocument>(form, "prn로또");
 
         Type(row, "3", "11", "19", "27", "38", "45");
         Bitmap full = Ui.Preview(document, () => Ui.Click(form, "btn묘화출력_Click")).Single();
@@ -158,8 +156,8 @@ public class MainWindowTests
     public void GameRows_RefreshFillsSixSortedNumbers_AndSelectAllFollowsRows()
     {
         frmPrint form = OpenReady();
-        var rows = Enumerable.Range(1, 5).Select(i => Field<ucLottoNumber>(form, "numbers" + i)).ToList();
-        var selectAll = Field<CheckBox>(form, "cbx빈값이면수동으로");
+        var rows = Enumerable.Range(1, 5).Select(i => Ui.Get<ucLottoNumber>(form, "numbers" + i)).ToList();
+        var selectAll = Ui.Get<CheckBox>(form, "cbx빈값이면수동으로");
 
         rows[0].SetChecked(true);
         Ui.Click(rows[0], "btnRefresh_Click");
@@ -181,7 +179,7 @@ public class MainWindowTests
     public void MarginHelp_OpensClosesAndOpensAgain()
     {
         frmPrint form = Open(Ui.TempDir());
-        var help = Field<Form>(form, "폼마진설정");
+        var help = Ui.Get<Form>(form, "폼마진설정");
 
         Ui.Click(form, "btn마진설정_Click");
         Assert.True(help.Visible);

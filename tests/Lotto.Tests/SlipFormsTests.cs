@@ -14,13 +14,11 @@ public class SlipFormsTests
 {
     static readonly string Data = Path.Combine(Ui.Bin, "data");
 
-    static T Field<T>(object form, string name) => (T)Ui.Get(form, name);
-
     /// <summary>Whether anything is drawn in the band above the marks, where the caption goes.</summary>
-    static bool HasInk(Bitmap page, double x0, double y0, double x1, double y1)
+    static bool HasCaption(Bitmap page)
     {
-        for (double x = x0; x < x1; x += 0.2)
-            for (double y = y0; y < y1; y += 0.2)
+        for (double x = 0; x < 80; x += 0.2)
+            for (double y = 0; y < 30; y += 0.2)
                 if (Ui.Marked(page, x - 1, y - 0.75)) return true;
         return false;
     }
@@ -56,9 +54,9 @@ public class SlipFormsTests
         form.Show();
 
         List<string> errors = form.LoadExcelNumbers(Path.Combine(Data, "games.xlsx"));
-        string[] listed = Field<TextBox>(form, "txtbox").Lines;
-        Field<CheckBox>(form, "chkDesign").Checked = true;
-        List<Bitmap> pages = Ui.Preview(Field<PrintDocument>(form, "pdPrint"), () => Ui.Click(form, "btnPrint_Click"));
+        string[] listed = Ui.Get<TextBox>(form, "txtbox").Lines;
+        Ui.Get<CheckBox>(form, "chkDesign").Checked = true;
+        List<Bitmap> pages = Ui.Preview(Ui.Get<PrintDocument>(form, "pdPrint"), () => Ui.Click(form, "btnPrint_Click"));
 
         Assert.Equal(2, errors.Count);
         Assert.StartsWith("4행의 ", errors[0]);
@@ -66,17 +64,17 @@ public class SlipFormsTests
         Assert.Equal(10, listed.Length);
         Assert.Equal("1.  3, 11, 19, 27, 38, 45", listed[0]);
         Assert.Equal("3.  7, 14, 21, 28, 35(5개)", listed[2]);
-        Assert.Equal("10", Field<Label>(form, "lblCount").Text);
-        Assert.Equal("2", Field<Label>(form, "lblPaperCount").Text);
+        Assert.Equal("10", Ui.Get<Label>(form, "lblCount").Text);
+        Assert.Equal("2", Ui.Get<Label>(form, "lblPaperCount").Text);
         Assert.Equal(2, pages.Count);
         Assert.Equal("3,11,19,27,38,45", Ui.Marks(pages[0], 0, 1.5, 2));
         Assert.Equal("7,14,21,28,35+", Ui.Marks(pages[0], 2, 1.5, 2));
         Assert.Equal("1,13,25,37,39,40", Ui.Marks(pages[1], 4, 1.5, 2));
-        Assert.True(HasInk(pages[1], 0, 0, 80, 30));
+        Assert.True(HasCaption(pages[1]));
         Assert.Contains("#", form.Text);
 
         form.LoadExcelNumbers(Path.Combine(Data, "empty-first.xlsx"));
-        Assert.False(Field<Control>(form, "btnPrint").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btnPrint").Enabled);
         form.Close();
         main.Close();
     }
@@ -90,22 +88,22 @@ public class SlipFormsTests
         form.Show();
 
         List<string> errors = form.ExcelFileRead(Path.Combine(Data, "games.xls"));
-        List<Bitmap> plain = Ui.Preview(Field<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnMyPrint_Click"));
-        Field<CheckBox>(form, "btnPrintBackNum").Checked = true;
-        List<Bitmap> captioned = Ui.Preview(Field<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnMyPrint_Click"));
+        List<Bitmap> plain = Ui.Preview(Ui.Get<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnMyPrint_Click"));
+        Ui.Get<CheckBox>(form, "btnPrintBackNum").Checked = true;
+        List<Bitmap> captioned = Ui.Preview(Ui.Get<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnMyPrint_Click"));
 
         Assert.Equal(new[] { "4:로또 번호는 1~45 사이여야 합니다: 46" }, errors);
-        Assert.Equal(6, Field<TextBox>(form, "txt_xaml").Lines.Length);
-        Assert.Equal("2", Field<Label>(form, "lbl_Excel_Count").Text);
+        Assert.Equal(6, Ui.Get<TextBox>(form, "txt_xaml").Lines.Length);
+        Assert.Equal("2", Ui.Get<Label>(form, "lbl_Excel_Count").Text);
         Assert.Equal(2, plain.Count);
         Assert.Equal("3,11,19,27,38,45", Ui.Marks(plain[0], 0, 1.5, 2));
         Assert.Equal("2,9,16,23,30+", Ui.Marks(plain[0], 3, 1.5, 2));
         Assert.Equal("5,10,15,20,25,30", Ui.Marks(plain[1], 0, 1.5, 2));
-        Assert.False(HasInk(plain[1], 0, 0, 80, 30));
-        Assert.True(HasInk(captioned[1], 0, 0, 80, 30));
+        Assert.False(HasCaption(plain[1]));
+        Assert.True(HasCaption(captioned[1]));
 
         Assert.Empty(form.ExcelFileRead(Path.Combine(Ui.Bin, "XLSX", "lotto645.xlsx")));
-        Assert.False(Field<Control>(form, "btnPrintAutoPrint").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btnPrintAutoPrint").Enabled);
         form.Close();
         main.Close();
     }

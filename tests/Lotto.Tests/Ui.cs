@@ -66,6 +66,8 @@ static class Ui
         throw new MissingFieldException(name);
     }
 
+    public static T Get<T>(object target, string name) => (T)Get(target, name);
+
     public static void Set(object target, string name, object value)
     {
         target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);

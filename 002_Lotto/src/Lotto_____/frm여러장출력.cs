@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Resources;
 
@@ -13,9 +12,6 @@ namespace Lotto프린터출력
     /// </summary>
     public class frm여러장출력 : Form
     {
-        [DllImport("winspool.drv", CharSet = CharSet.Auto, SetLastError = true)]
-        public static extern bool SetDefaultPrinter(string Name);
-
         frmPrint frm;
         List<int[]> games = new List<int[]>();
         int page, pageCount;
@@ -95,7 +91,7 @@ namespace Lotto프린터출력
             page = 0;
             left = frm.LeftMargin;
             top = frm.TopMargin;
-            SetDefaultPrinter(frm.SelectedPrinter);
+            frmPrint.SetDefaultPrinter(frm.SelectedPrinter);
             prn여러장.DefaultPageSettings.PaperSize = new PaperSize("Custom Size", 327, 748);
             prn여러장.Print();
         }

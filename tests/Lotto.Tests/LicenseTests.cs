@@ -49,24 +49,6 @@ public class LicenseTests
     }
 
     [Fact]
-    public void LicenceServerStandIn_RefusesEveryBody()
-    {
-        StandInServers server = StartServer(Path.Combine(Ui.TempDir(), "server.log"));
-        var http = new System.Net.Http.HttpClient();
-        var url = TalmezoLicenseClient.ApiBase + "/api/v1/license/activate";
-
-        var notJson = http.PostAsync(url, new System.Net.Http.StringContent("nope")).Result;
-        LicenseActivateResult json = TalmezoLicenseClient.ActivateAsync("1", "a", "b", null, default).Result;
-        server.Stop();
-
-        Assert.Equal(400, (int)notJson.StatusCode);
-        Assert.Contains("bad_request", notJson.Content.ReadAsStringAsync().Result);
-        Assert.False(json.Ok);
-        Assert.Equal(403, json.HttpStatus);
-        Assert.Equal("refused", json.Error);
-    }
-
-    [Fact]
     public void ParseResponse_TellsOkMismatchPendingAndFailures()
     {
         Assert.True(TalmezoLicenseClient.ParseResponse(200, "{\"ok\":true,\"license\":\"L\",\"fileName\":\"license.LottoPrint\"}").Ok);

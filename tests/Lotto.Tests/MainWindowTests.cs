@@ -142,9 +142,15 @@ public class MainWindowTests
         Bitmap full = Ui.Preview(document, () => Ui.Click(form, "btn묘화출력_Click")).Single();
         Type(row, "5", "17", "33");
         Bitmap shortGame = Ui.Preview(document, () => Ui.Click(form, "btn묘화출력_Click")).Single();
+        Type(row);
+        Bitmap auto = Ui.Preview(document, () => Ui.Click(form, "btn묘화출력_Click")).Single();
+        row.SetChecked(false);
+        Bitmap unticked = Ui.Preview(document, () => Ui.Click(form, "btn묘화출력_Click")).Single();
 
         Assert.Equal("3,11,19,27,38,45", Ui.Marks(full, 0, 1.5, 2));
         Assert.Equal("5,17,33+", Ui.Marks(shortGame, 0, 1.5, 2));
+        Assert.Equal("+", Ui.Marks(auto, 0, 1.5, 2));
+        Assert.Equal("", Ui.Marks(unticked, 0, 1.5, 2));
         for (int game = 1; game < 5; game++)
         {
             Assert.Equal("", Ui.Marks(full, game, 1.5, 2));

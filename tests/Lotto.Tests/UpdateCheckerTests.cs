@@ -155,6 +155,8 @@ public class UpdateCheckerTests
         Assert.Equal("1.2.0", UpdateService.NormalizeVersion("v1.2"));
         Assert.True(installable("v1.1", sha, "http://127.0.0.1:82/files/a.msi"));
         Assert.False(installable("1.0", sha, "http://127.0.0.1:82/files/a.msi"));
+        Assert.False(installable("1.0.0.0", sha, "http://127.0.0.1:82/files/a.msi"));
+        Assert.True(installable("1.0.0.1", sha, "http://127.0.0.1:82/files/a.msi"));
         Assert.False(installable("1.1", "abc", "http://127.0.0.1:82/files/a.msi"));
         Assert.False(installable("1.1", sha, "http://127.0.0.2/files/a.msi"));
         Assert.False(installable("1.1", sha, "/files/a.msi"));

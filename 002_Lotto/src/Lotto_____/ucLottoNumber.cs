@@ -165,9 +165,7 @@ namespace Lotto프린터출력
                 }
             }
 
-            // Tested before the enabled check, so a disabled row whose auto box is still checked
-            // reports automatic.
-            if (this.chkIsAuto.Checked)
+            if (this.chkIsEnabled.Checked && this.chkIsAuto.Checked)
             {
                 return "자동";
             }

@@ -57,7 +57,7 @@ namespace TalmeZo.LottoUpdate
             }
         }
 
-        /// <summary>"v1.2" gives "1.2.0": a leading v dropped, missing parts 0.</summary>
+        /// <summary>"v1.2" and "1.2.0.0" give "1.2.0": a leading v dropped, missing parts 0, zero parts past the third dropped.</summary>
         public static string NormalizeVersion(string version)
         {
             string text = (version ?? "").Trim();
@@ -69,6 +69,10 @@ namespace TalmeZo.LottoUpdate
             while (parts.Count < 3)
             {
                 parts.Add("0");
+            }
+            while (parts.Count > 3 && parts[parts.Count - 1] == "0")
+            {
+                parts.RemoveAt(parts.Count - 1);
             }
             return string.Join(".", parts);
         }

@@ -30,7 +30,16 @@ public class LottoNumberRow
 
         foreach (var item in strSplitTmp)
         {
-            if (System.Convert.ToInt16(item) > 45)
+            short nNumber;
+            if (short.TryParse(item, out nNumber) == false)
+            {
+                this.isParsingOk = false;
+                this.notParsingReason = "숫자로 읽을 수 없는 자리 수 있음.";
+                isNotParsingOk = true;
+                break;
+            }
+
+            if (nNumber > 45)
             {
                 this.isParsingOk = false;
                 this.notParsingReason = "45 보다 큰 자리 수 있음.";

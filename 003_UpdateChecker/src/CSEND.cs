@@ -182,31 +182,35 @@ public class CSEND
         string macAddress = string.Empty;
         string backupMacAddr = string.Empty;
 
-        ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ObjectQuery("SELECT * FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled='TRUE'"));
-        int index = -1;
-        foreach (ManagementObject qObj in searcher.Get())
+        using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(new ObjectQuery("SELECT * FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled='TRUE'")))
+        using (ManagementObjectCollection adapters = searcher.Get())
         {
-            index++;
-            string[] names = (string[])qObj["IPAddress"];
-            // The first adapter's MAC is the fallback. If reading it throws, index steps back so
-            // the next adapter is treated as first.
-            if (index == 0)
+            int index = -1;
+            foreach (ManagementObject qObj in adapters)
+            using (qObj)
             {
-                try
+                index++;
+                string[] names = (string[])qObj["IPAddress"];
+                // The first adapter's MAC is the fallback. If reading it throws, index steps back so
+                // the next adapter is treated as first.
+                if (index == 0)
                 {
-                    backupMacAddr = qObj["MACAddress"].ToString();
-                    macAddress = qObj["MACAddress"].ToString();
+                    try
+                    {
+                        backupMacAddr = qObj["MACAddress"].ToString();
+                        macAddress = qObj["MACAddress"].ToString();
+                    }
+                    catch
+                    { index--; }
                 }
-                catch
-                { index--; }
-            }
-            // Only each adapter's first address is compared. A match with no MAC keeps searching.
-            if (names[0] == ip)
-            {
-                if (qObj["MACAddress"] != null)
+                // Only each adapter's first address is compared. A match with no MAC keeps searching.
+                if (names[0] == ip)
                 {
-                    macAddress = qObj["MACAddress"].ToString();
-                    break;
+                    if (qObj["MACAddress"] != null)
+                    {
+                        macAddress = qObj["MACAddress"].ToString();
+                        break;
+                    }
                 }
             }
         }

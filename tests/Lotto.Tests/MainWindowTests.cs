@@ -171,6 +171,11 @@ public class MainWindowTests
         Assert.Equal(6, drawn.Distinct().Count());
         Assert.Equal(drawn.OrderBy(n => n), drawn);
         Assert.All(drawn, n => Assert.InRange(n, 1, 45));
+        Ui.Get<CheckBox>(rows[0], "chkIsAuto").Checked = true;
+        rows[0].SetChecked(false);
+        rows[0].SetChecked(true);
+        Assert.False(Ui.Get<Control>(rows[0], "txtNum1").Enabled);
+        Assert.False(Ui.Get<Control>(rows[0], "btnRefresh").Enabled);
 
         selectAll.Checked = true;
         Assert.All(rows, r => Assert.True(r.Checked));

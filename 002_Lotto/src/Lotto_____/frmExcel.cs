@@ -184,9 +184,11 @@ namespace Lotto프린터출력
 
             // The checkbox only adds this row-range caption. The marks below are drawn either way.
             if (OnlyNumber)
-                g.DrawString(string.Format(ResourceStrings.GetString(3453), startno, endno),
-                    new Font(new FontFamily("Malgun Gothic"), 10, FontStyle.Bold), new SolidBrush(Color.Black),
-                    new PointF(10f, 10f));
+                using (FontFamily family = new FontFamily("Malgun Gothic"))
+                using (Font font = new Font(family, 10, FontStyle.Bold))
+                    g.DrawString(string.Format(ResourceStrings.GetString(3453), startno, endno),
+                        font, Brushes.Black,
+                        new PointF(10f, 10f));
 
             frmPrint.six4numbers setSixFor = new frmPrint.six4numbers();
 
@@ -330,7 +332,7 @@ namespace Lotto프린터출력
                                 // outside 1 to 45 never match.
                                 if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), (float)setSixFor.numbers[i].x, (float)setSixFor.numbers[i].y, 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)setSixFor.numbers[i].y, 2f, 1.5f);
                                     Count += 1;
                                 }
                             }
@@ -345,7 +347,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(new SolidBrush(Color.Black), (float)item.x, (float)item.y, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, (float)item.x, (float)item.y, 2f, 1.5f);
                 }
             }
             if (IsNewMarkingDesign)
@@ -362,7 +364,7 @@ namespace Lotto프린터출력
                                 var index = i;
                                 if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + lineSpace), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + lineSpace), 2f, 1.5f);
                                 }
                             }
                         }
@@ -375,7 +377,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(new SolidBrush(Color.Black), (float)item.x, (float)(item.y + lineSpace), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + lineSpace), 2f, 1.5f);
                 }
             }
             if (IsNewMarkingDesign)
@@ -392,7 +394,7 @@ namespace Lotto프린터출력
                                 var index = i;
                                 if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + lineSpace * 2), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + lineSpace * 2), 2f, 1.5f);
                                 }
                             }
                         }
@@ -405,7 +407,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(new SolidBrush(Color.Black), (float)item.x, (float)(item.y + (lineSpace * 2)), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + (lineSpace * 2)), 2f, 1.5f);
                 }
             }
 
@@ -423,7 +425,7 @@ namespace Lotto프린터출력
                                 var index = i;
                                 if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + (lineSpace * 3)), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + (lineSpace * 3)), 2f, 1.5f);
                                 }
                             }
                         }
@@ -437,7 +439,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(new SolidBrush(Color.Black), (float)item.x, (float)(item.y + (lineSpace * 3)), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + (lineSpace * 3)), 2f, 1.5f);
                 }
             }
             if (IsNewMarkingDesign)
@@ -454,7 +456,7 @@ namespace Lotto프린터출력
                                 var index = i;
                                 if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + (lineSpace * 4)), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + (lineSpace * 4)), 2f, 1.5f);
                                 }
                             }
                         }
@@ -468,7 +470,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(new SolidBrush(Color.Black), (float)item.x, (float)(item.y + (lineSpace * 4)), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + (lineSpace * 4)), 2f, 1.5f);
                 }
             }
 
@@ -489,7 +491,7 @@ namespace Lotto프린터출력
                         // a non-"0" string with 1 to 5 numbers, e.g. "3,7,12,20,41".
                         if (result_string[i] == "" || result_string[i] != "0" && get5Count(result_string[i]) < 6 && get5Count(result_string[i]) >= 1)
                         {
-                            g.FillEllipse(new SolidBrush(Color.Black), (float)centerX1, (float)centerY3, 2f, 1.5f);
+                            g.FillEllipse(Brushes.Black, (float)centerX1, (float)centerY3, 2f, 1.5f);
                         }
                     }
                     catch
@@ -499,8 +501,8 @@ namespace Lotto프린터출력
                 }
                 else
                 {
-                    g.FillEllipse(new SolidBrush(Color.Black), (float)centerX1, (float)centerY3, 2f, 1.5f);
-                    g.FillEllipse(new SolidBrush(Color.Black), (float)centerX2, (float)centerY3, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, (float)centerX1, (float)centerY3, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, (float)centerX2, (float)centerY3, 2f, 1.5f);
                 }
 
                 centerY3 += lineSpace;

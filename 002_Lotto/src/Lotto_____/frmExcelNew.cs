@@ -208,7 +208,7 @@ namespace Lotto프린터출력
 
         /// <summary>
         /// PrintPage runs once per page. HasMorePages defaults to false, so if PrintOut throws, the
-        /// catch leaves it false and the job ends at that page.
+        /// catch leaves it false, shows the error and the job ends at that page.
         /// </summary>
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -222,9 +222,9 @@ namespace Lotto프린터출력
                 // 페이지 출력 범위 설정을 여기서 정한다.
                 e.HasMorePages = (printerPage < mypagecount);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("출력 중 오류가 발생하였습니다.\n\n" + ex.Message, "오류", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -241,7 +241,9 @@ namespace Lotto프린터출력
             int getint2 = getint1 + 4;
             if (printPageNumber)
             {
-                g.DrawString(string.Format("{0} - {1}", getint1, getint2), new Font(new FontFamily("맑은 고딕"), 10, FontStyle.Bold), new SolidBrush(Color.Black), 10, 10);
+                using (FontFamily family = new FontFamily("맑은 고딕"))
+                using (Font font = new Font(family, 10, FontStyle.Bold))
+                    g.DrawString(string.Format("{0} - {1}", getint1, getint2), font, Brushes.Black, 10, 10);
             }
 
 
@@ -423,7 +425,7 @@ namespace Lotto프린터출력
                                 {
                                     // Each mark is a 2 x 1.5 mm ellipse whose top-left corner is
                                     // the grid point.
-                                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, six64.numbers[i].y, 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y, 2, 1.5f); // 작은원 45
                                     index++;
                                 }
                             }
@@ -439,7 +441,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, six64.numbers[i].y, 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y, 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -458,7 +460,7 @@ namespace Lotto프린터출력
                                 var qq = i + 1;
                                 if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, six64.numbers[i].y + yyy, 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -473,7 +475,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, (float)(six64.numbers[i].y + yyy), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy), 2, 1.5f); // 작은원 45      
                 }
 
             }
@@ -493,7 +495,7 @@ namespace Lotto프린터출력
                                 var qq = i + 1;
                                 if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 2), 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 2), 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -508,7 +510,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy) * 2), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy) * 2), 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -527,7 +529,7 @@ namespace Lotto프린터출력
                                 var qq = i + 1;
                                 if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 3), 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 3), 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -542,7 +544,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy * 3)), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy * 3)), 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -560,7 +562,7 @@ namespace Lotto프린터출력
                                 var qq = i + 1;
                                 if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 4), 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 4), 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -574,7 +576,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Black), six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy * 4)), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy * 4)), 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -595,7 +597,7 @@ namespace Lotto프린터출력
                         // here.
                         if (mynums[i] == "" || mynums[i] != "a" && CountStrings(mynums[i]) < 6 && CountStrings(mynums[i]) >= 1) // 비어 있거나 숫자가 6개 미만일 때 표시
                         {
-                            g.FillEllipse(new SolidBrush(Color.Black), t, (float)(t1), 2, 1.5f);
+                            g.FillEllipse(Brushes.Black, t, (float)(t1), 2, 1.5f);
                         }
                     }
                     catch
@@ -609,8 +611,8 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 5; i++)
                 {
-                    g.FillEllipse(new SolidBrush(Color.Black), t, (float)(t1), 2, 1.5f);
-                    g.FillEllipse(new SolidBrush(Color.Black), u, (float)(t1), 2, 1.5f);
+                    g.FillEllipse(Brushes.Black, t, (float)(t1), 2, 1.5f);
+                    g.FillEllipse(Brushes.Black, u, (float)(t1), 2, 1.5f);
 
                     t1 += (float)yyy;
                 }

@@ -683,6 +683,7 @@ namespace Lotto프린터출력
             frmLicense frmDlg = new frmLicense();
             frmDlg.SetPrintForm(this);
             DialogResult returns = frmDlg.ShowDialog(); 
+            frmDlg.Dispose();
         }
 
         /// <summary>
@@ -781,6 +782,7 @@ namespace Lotto프린터출력
             frm여러장출력 frmDlg = new frm여러장출력();
             frmDlg.AttachPrintForm(this);
             frmDlg.ShowDialog();
+            frmDlg.Dispose();
         }
 
         private void btnExcel_Click(object sender, EventArgs e)
@@ -793,6 +795,7 @@ namespace Lotto프린터출력
             frmExcel frmDlg = new frmExcel();
             frmDlg.SetPrintForm(this);
             DialogResult returns = frmDlg.ShowDialog();
+            frmDlg.Dispose();
         }
 
         private void btn마진설정_Click(object sender, EventArgs e)
@@ -812,6 +815,7 @@ namespace Lotto프린터출력
             frmExcelNew frmDlg = new frmExcelNew();
             frmDlg.SetPrintForm(this);
             frmDlg.ShowDialog();
+            frmDlg.Dispose();
         }
 
         /// <summary>

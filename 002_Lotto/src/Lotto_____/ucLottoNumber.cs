@@ -53,6 +53,8 @@ namespace Lotto프린터출력
                 txtNum6.Enabled = true;
                 this.btnRefresh.Enabled = true;
                 chkIsAuto.Enabled = true;
+                // A row that is still automatic keeps its boxes and refresh disabled.
+                this.chkIsAuto_CheckedChanged(null, null);
             }
 
             if (frm != null)

@@ -59,7 +59,7 @@ public class CSEND
 
         try
         {
-            YellowWebClient client = new YellowWebClient();
+            WebClient client = new WebClient();
             client.Encoding = System.Text.Encoding.UTF8;
 
             string responseString = client.DownloadString(_URL_STRING + "?ip=" + ip + "&macaddr=" + macaddr + "&executetype=" + executeType + "&useros=" + osVersion + "&ver=" + programVersion + "&appname=" + _APP_NAME);
@@ -93,7 +93,7 @@ public class CSEND
 
         try
         {
-            YellowWebClient client = new YellowWebClient();
+            WebClient client = new WebClient();
             client.Encoding = System.Text.Encoding.UTF8;
 
             string responseString = client.DownloadString(_URL_STRING + "?ip=" + ipAddr + "&macaddr=" + macAddr + "&executetype=" + executeType + "&useros=" + osVersion + "&ver=" + programVersion + "&appname=" + _APP_NAME);

@@ -192,12 +192,12 @@ public class MainWindowTests
         frmPrint form = Open(Ui.TempDir());
         var help = Ui.Get<Form>(form, "폼마진설정");
 
-        Ui.Click(form, "btn마진설정_Click");
+        Ui.Click(form, "lbl마진적용방법_Click");
         Assert.True(help.Visible);
         help.Close();
         Assert.False(help.Visible);
         Assert.False(help.IsDisposed);
-        Ui.Click(form, "btn마진설정_Click");
+        Ui.Click(form, "lbl마진적용방법_Click");
         Assert.True(help.Visible);
         help.Hide();
         form.Close();

@@ -88,9 +88,9 @@ public class SlipFormsTests
         form.Show();
 
         List<string> errors = form.ExcelFileRead(Path.Combine(Data, "games.xls"));
-        List<Bitmap> plain = Ui.Preview(Ui.Get<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnMyPrint_Click"));
+        List<Bitmap> plain = Ui.Preview(Ui.Get<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnPrintAutoPrint_Click"));
         Ui.Get<CheckBox>(form, "btnPrintBackNum").Checked = true;
-        List<Bitmap> captioned = Ui.Preview(Ui.Get<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnMyPrint_Click"));
+        List<Bitmap> captioned = Ui.Preview(Ui.Get<PrintDocument>(form, "printDocument1"), () => Ui.Click(form, "btnPrintAutoPrint_Click"));
 
         Assert.Equal(new[] { "4:로또 번호는 1~45 사이여야 합니다: 46" }, errors);
         Assert.Equal(6, Ui.Get<TextBox>(form, "txt_xaml").Lines.Length);

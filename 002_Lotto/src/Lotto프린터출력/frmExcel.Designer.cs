@@ -101,7 +101,7 @@ namespace Lotto프린터출력
             this.lblVerifyLayout.Size = new System.Drawing.Size(90, 15);
             this.lblVerifyLayout.TabIndex = 11;
             this.lblVerifyLayout.Text = ResourceStrings.GetString(3881);
-            this.lblVerifyLayout.Click += new System.EventHandler(this.btnVerifyLayout_Click);
+            this.lblVerifyLayout.Click += new System.EventHandler(this.lblVerifyLayout_Click);
             // 
             // lblFileTitle
             // 

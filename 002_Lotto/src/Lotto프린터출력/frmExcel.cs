@@ -527,7 +527,7 @@ namespace Lotto프린터출력
         /// Overwrites the chosen file with blank.pdf from the startup folder, then opens it with
         /// the PDF viewer registered for that file type.
         /// </summary>
-        private void btnVerifyLayout_Click(object sender, EventArgs e)
+        private void lblVerifyLayout_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveDlg = new SaveFileDialog();
             saveDlg.Filter = "PDF Files|*.pdf";

@@ -113,7 +113,7 @@ namespace Lotto프린터출력
             this.lbl_Save_Excel.Size = new System.Drawing.Size(90, 15);
             this.lbl_Save_Excel.TabIndex = 11;
             this.lbl_Save_Excel.Text = "엑 셀 파 일 필 요 … ";
-            this.lbl_Save_Excel.Click += new System.EventHandler(this.btnMakeExcel_Click);
+            this.lbl_Save_Excel.Click += new System.EventHandler(this.lbl_Save_Excel_Click);
             // 
             // lbl_Save_Pdf
             // 
@@ -300,7 +300,7 @@ namespace Lotto프린터출력
             this.btnPrintAutoPrint.Size = new System.Drawing.Size(184, 39);
             this.btnPrintAutoPrint.TabIndex = 21;
             this.btnPrintAutoPrint.Text = " 엑셀을 읽어 번호출력";
-            this.btnPrintAutoPrint.Click += new System.EventHandler(this.btnMyPrint_Click);
+            this.btnPrintAutoPrint.Click += new System.EventHandler(this.btnPrintAutoPrint_Click);
             // 
             // btnPrintBackNum
             // 

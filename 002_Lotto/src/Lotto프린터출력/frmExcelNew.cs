@@ -178,7 +178,7 @@ namespace Lotto프린터출력
         /// Resets printerPage so every job starts from page 0. frm must already be set through
         /// SetPrintForm, and the offsets read here replace the ones stored there.
         /// </summary>
-        private void btnMyPrint_Click(object sender, System.EventArgs e)
+        private void btnPrintAutoPrint_Click(object sender, System.EventArgs e)
         {
             mypagecount = pagecount;
             printerPage = 0;
@@ -635,7 +635,7 @@ namespace Lotto프린터출력
         }
 
 
-        private void btnMakeExcel_Click(object sender, System.EventArgs e)
+        private void lbl_Save_Excel_Click(object sender, System.EventArgs e)
         {
 
 

@@ -136,7 +136,7 @@ namespace Lotto프린터출력
         /// Wired to cbxPrinters.SelectedIndexChanged, so choosing a printer, including the
         /// automatic selection during load, rewrites setting.json.
         /// </summary>
-        private void 저장후프린트(object sender, EventArgs e)
+        private void cbxPrinters_SelectedIndexChanged(object sender, EventArgs e)
         {
             ConfigSave();
         }
@@ -638,7 +638,7 @@ namespace Lotto프린터출력
             }
         }
 
-        private void Form2_Load(object sender, EventArgs e)
+        private void frmPrint_Load(object sender, EventArgs e)
         {
             SpreadsheetInfo.SetLicense("<GEMBOX_SPREADSHEET_SERIAL_KEY>");
 
@@ -678,7 +678,7 @@ namespace Lotto프린터출력
             edTopMargin.Text = config.topMargin.ToString();
         }
 
-        private void lbl라이센스_Click(object sender, EventArgs e)
+        private void pic라이센스_Click(object sender, EventArgs e)
         {
             frmLicense frmDlg = new frmLicense();
             frmDlg.SetPrintForm(this);
@@ -770,7 +770,7 @@ namespace Lotto프린터출력
             // 라이센스 파일의 맥어드레스가 이 컴퓨터에 있다면 정식버전임.
         }
 
-        private void 여러장출력ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void btn여러장출력_Click(object sender, EventArgs e)
         {
             if (!ValidateInputs())
             {
@@ -798,7 +798,7 @@ namespace Lotto프린터출력
             frmDlg.Dispose();
         }
 
-        private void btn마진설정_Click(object sender, EventArgs e)
+        private void lbl마진적용방법_Click(object sender, EventArgs e)
         {
             // Shown modeless, so the margin help can stay open while margins are edited.
             폼마진설정.Show();
@@ -838,7 +838,7 @@ namespace Lotto프린터출력
             init = false;
         }
 
-        private void 동행복권열기ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void lbl동행복권열기_Click(object sender, EventArgs e)
         {
             Process.Start("https://dhlottery.co.kr/common.do?method=sendTicket");
         }
@@ -1020,7 +1020,7 @@ namespace Lotto프린터출력
             this.cbxPrinters.Name = "cbxPrinters";
             this.cbxPrinters.Size = new System.Drawing.Size(287, 27);
             this.cbxPrinters.TabIndex = 12;
-            this.cbxPrinters.SelectedIndexChanged += new System.EventHandler(this.저장후프린트);
+            this.cbxPrinters.SelectedIndexChanged += new System.EventHandler(this.cbxPrinters_SelectedIndexChanged);
             // 
             // lblRow1
             // 
@@ -1098,7 +1098,7 @@ namespace Lotto프린터출력
             this.lbl동행복권열기.Name = "lbl동행복권열기";
             this.lbl동행복권열기.Size = new System.Drawing.Size(370, 17);
             this.lbl동행복권열기.Text = "동행복권 사이트 열기";
-            this.lbl동행복권열기.Click += new System.EventHandler(this.동행복권열기ToolStripMenuItem_Click);
+            this.lbl동행복권열기.Click += new System.EventHandler(this.lbl동행복권열기_Click);
             // 
             // lbl여러장설명
             // 
@@ -1159,7 +1159,7 @@ namespace Lotto프린터출력
             this.lbl마진적용방법.Size = new System.Drawing.Size(138, 15);
             this.lbl마진적용방법.TabIndex = 64;
             this.lbl마진적용방법.Text = "여백 적용 방법";
-            this.lbl마진적용방법.Click += new System.EventHandler(this.btn마진설정_Click);
+            this.lbl마진적용방법.Click += new System.EventHandler(this.lbl마진적용방법_Click);
             // 
             // btnExcel
             // 
@@ -1189,7 +1189,7 @@ namespace Lotto프린터출력
             this.btn여러장출력.Size = new System.Drawing.Size(273, 43);
             this.btn여러장출력.TabIndex = 57;
             this.btn여러장출력.Text = "여러장 출력";
-            this.btn여러장출력.Click += new System.EventHandler(this.여러장출력ToolStripMenuItem_Click);
+            this.btn여러장출력.Click += new System.EventHandler(this.btn여러장출력_Click);
             // 
             // pic라이센스
             // 
@@ -1204,7 +1204,7 @@ namespace Lotto프린터출력
             this.pic라이센스.Properties.ShowCameraMenuItem = DevExpress.XtraEditors.Controls.CameraMenuItemVisibility.Auto;
             this.pic라이센스.Size = new System.Drawing.Size(41, 36);
             this.pic라이센스.TabIndex = 49;
-            this.pic라이센스.Click += new System.EventHandler(this.lbl라이센스_Click);
+            this.pic라이센스.Click += new System.EventHandler(this.pic라이센스_Click);
             // 
             // btn묘화출력
             // 
@@ -1446,7 +1446,7 @@ namespace Lotto프린터출력
             this.Name = "frmPrint";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "3 Fixed Lotto Remixer 2021 R6";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.frmPrint_Load);
             ((System.ComponentModel.ISupportInitialize)(this.rdo출력방식.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.edLeftMargin.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.edTopMargin.Properties)).EndInit();

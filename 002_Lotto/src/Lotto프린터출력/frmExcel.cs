@@ -43,7 +43,7 @@ namespace Lotto프린터출력
 
             OpenFileDialog  dialog= new OpenFileDialog();
             dialog.Filter = "Excel Tag Files|*.xlsx";
-            DialogResult result = dialog.ShowDialog();
+            dialog.ShowDialog();
             // A cancelled dialog leaves FileName empty, and the previous load stays as it was.
             if (dialog.FileName == "") return;
 
@@ -56,7 +56,7 @@ namespace Lotto프린터출력
             }
             catch (Exception ex)
             {
-                DialogResult drErrMsg = MessageBox.Show("엑셀파일을 불러오지 못했습니다.\r\n" + ex.Message, "파일 열기 실패", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("엑셀파일을 불러오지 못했습니다.\r\n" + ex.Message, "파일 열기 실패", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             // The message box appears only when at least one row failed to parse. Valid rows are
@@ -138,15 +138,13 @@ namespace Lotto프린터출력
             // here from LeftMargin and TopMargin, replacing the values stored in SetPrintForm.
             pageCenterX = frmfrmf.LeftMargin;
             pageCenterY = frmfrmf.TopMargin;
-            bool result;
 
             // This changes the Windows default printer for the user, not just for this document.
-            result = frmExcel.SetDefaultPrinter(frmfrmf.SelectedPrinter);
+            SetDefaultPrinter(frmfrmf.SelectedPrinter);
 
-            // PaperSize takes hundredths of an inch, so these round to 327 and 748, a page of 3.27
-            // by 7.48 inches.
-            int width = int.Parse(Math.Round(326.77183, 0, MidpointRounding.AwayFromZero).ToString());
-            int height = int.Parse(Math.Round(748.0319, 0, MidpointRounding.AwayFromZero).ToString());
+            // PaperSize takes hundredths of an inch, so 327 x 748 is a page of 3.27 by 7.48 inches.
+            int width = 327;
+            int height = 748;
 
             pDialogView.Document = pdPrint;
             pdPrint.DefaultPageSettings.PaperSize = new PaperSize("titleControlNew", width, height);
@@ -173,13 +171,11 @@ namespace Lotto프린터출력
         /// Draws one slip. After PageUnit is set, every coordinate and mark size below is in
         /// millimetres.
         /// </summary>
-        private void printAllDraw(Graphics g, object pagecount)
+        private void printAllDraw(Graphics g, int pagecount)
         {
-            float dpiX = g.DpiX;
-            float dpiY = g.DpiY;
             g.PageUnit = GraphicsUnit.Millimeter;
             // Slip 2 covers rows 11 to 15.
-            int startno = ((int)pagecount * 5) + 1;
+            int startno = (pagecount * 5) + 1;
             int endno = startno + 4;
 
             // The checkbox only adds this row-range caption. The marks below are drawn either way.
@@ -282,29 +278,24 @@ namespace Lotto프린터출력
 
             // Rows Index and Index + 1 are read outside any try, so Res must hold at least Index +
             // 2 entries. Rows 3 to 5 are skipped silently when absent, leaving 2 to 5 strings.
-            int Index = ((int)pagecount * 5);
-            int[] samedata = Res[Index];
+            int Index = (pagecount * 5);
             // The matching below splits on ',' and compares each piece with the bare number text.
             // The 3251 separator must therefore split into pieces with no extra characters.
-            result_string.Add(String.Join(ResourceStrings.GetString(3251), samedata.ToList()));
-            int[] samedata2 = Res[Index + 1];
-            result_string.Add(String.Join(ResourceStrings.GetString(3251), samedata2.ToList()));
+            result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index]));
+            result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 1]));
             try
             {
-                int[] samedata3 = Res[Index + 2];
-                result_string.Add(String.Join(ResourceStrings.GetString(3251), samedata3.ToList()));
+                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 2]));
             }
             catch { }
             try
             {
-                int[] samedata4 = Res[Index + 3];
-                result_string.Add(String.Join(ResourceStrings.GetString(3251), samedata4.ToList()));
+                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 3]));
             }
             catch { }
             try
             {
-                int[] samedata5 = Res[Index + 4];
-                result_string.Add(String.Join(ResourceStrings.GetString(3251), samedata5.ToList()));
+                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 4]));
 
             }
             catch { }
@@ -323,17 +314,14 @@ namespace Lotto프린터출력
                     {
                         if (result_string[0] != "0")
                         {
-                            int Count = 0;
                             string[] data = result_string[0].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var index = i;
                                 // Numbers that repeat in a row still produce a single mark. Pieces
                                 // outside 1 to 45 never match.
-                                if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
+                                if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)setSixFor.numbers[i].y, 2f, 1.5f);
-                                    Count += 1;
+                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y, 2f, 1.5f);
                                 }
                             }
                         }
@@ -347,7 +335,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(Brushes.Black, (float)item.x, (float)item.y, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, item.x, item.y, 2f, 1.5f);
                 }
             }
             if (IsNewMarkingDesign)
@@ -361,10 +349,9 @@ namespace Lotto프린터출력
                             string[] data = result_string[1].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var index = i;
-                                if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
+                                if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + lineSpace), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace, 2f, 1.5f);
                                 }
                             }
                         }
@@ -377,7 +364,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + lineSpace), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace, 2f, 1.5f);
                 }
             }
             if (IsNewMarkingDesign)
@@ -391,10 +378,9 @@ namespace Lotto프린터출력
                             string[] data = result_string[2].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var index = i;
-                                if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
+                                if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + lineSpace * 2), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace * 2, 2f, 1.5f);
                                 }
                             }
                         }
@@ -407,7 +393,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + (lineSpace * 2)), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace * 2, 2f, 1.5f);
                 }
             }
 
@@ -422,10 +408,9 @@ namespace Lotto프린터출력
                             string[] data = result_string[3].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var index = i;
-                                if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
+                                if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + (lineSpace * 3)), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace * 3, 2f, 1.5f);
                                 }
                             }
                         }
@@ -439,7 +424,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + (lineSpace * 3)), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace * 3, 2f, 1.5f);
                 }
             }
             if (IsNewMarkingDesign)
@@ -453,10 +438,9 @@ namespace Lotto프린터출력
                             string[] data = result_string[4].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var index = i;
-                                if (data.Where(c => c == (index + 1).ToString()).Count() > 0)
+                                if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, (float)setSixFor.numbers[i].x, (float)(setSixFor.numbers[i].y + (lineSpace * 4)), 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace * 4, 2f, 1.5f);
                                 }
                             }
                         }
@@ -470,7 +454,7 @@ namespace Lotto프린터출력
                 for (int i = 0; i < 45; i++)
                 {
                     var item = setSixFor.numbers[i];
-                    g.FillEllipse(Brushes.Black, (float)item.x, (float)(item.y + (lineSpace * 4)), 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace * 4, 2f, 1.5f);
                 }
             }
 
@@ -491,7 +475,7 @@ namespace Lotto프린터출력
                         // a non-"0" string with 1 to 5 numbers, e.g. "3,7,12,20,41".
                         if (result_string[i] == "" || result_string[i] != "0" && get5Count(result_string[i]) < 6 && get5Count(result_string[i]) >= 1)
                         {
-                            g.FillEllipse(Brushes.Black, (float)centerX1, (float)centerY3, 2f, 1.5f);
+                            g.FillEllipse(Brushes.Black, centerX1, centerY3, 2f, 1.5f);
                         }
                     }
                     catch
@@ -501,8 +485,8 @@ namespace Lotto프린터출력
                 }
                 else
                 {
-                    g.FillEllipse(Brushes.Black, (float)centerX1, (float)centerY3, 2f, 1.5f);
-                    g.FillEllipse(Brushes.Black, (float)centerX2, (float)centerY3, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, centerX1, centerY3, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, centerX2, centerY3, 2f, 1.5f);
                 }
 
                 centerY3 += lineSpace;
@@ -541,7 +525,7 @@ namespace Lotto프린터출력
                 try
                 {
                     File.Copy(Application.StartupPath + "/blank.pdf", saveDlg.FileName, true);
-                    Process secondProcess = Process.Start(saveDlg.FileName);
+                    Process.Start(saveDlg.FileName);
                 }
                 catch (Exception ex)
                 {

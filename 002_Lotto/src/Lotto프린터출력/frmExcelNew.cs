@@ -65,7 +65,7 @@ namespace Lotto프린터출력
             OpenFileDialog openFileDlg = new OpenFileDialog();
             openFileDlg.Filter = "*.xls|*.xls";
 
-            DialogResult result = openFileDlg.ShowDialog();
+            openFileDlg.ShowDialog();
 
             // FileName stays empty when the dialog is cancelled, which is the only cancel check.
             if (openFileDlg.FileName == "")
@@ -82,7 +82,7 @@ namespace Lotto프린터출력
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show("엑셀을 읽는 중 오류가 발생하였습니다.\n\n" + ex.Message, "오류", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("엑셀을 읽는 중 오류가 발생하였습니다.\n\n" + ex.Message, "오류", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
 
@@ -189,8 +189,8 @@ namespace Lotto프린터출력
             SetDefaultPrinter(frm.SelectedPrinter);
             // PaperSize takes hundredths of an inch: 327 x 748 is 3.27 x 7.48 in, about 83 x 190
             // mm.
-            int paperWidth = int.Parse(Math.Round(326.77183, 0, MidpointRounding.AwayFromZero).ToString());
-            int paperHeight = int.Parse(Math.Round(748.0319000000001, 0, MidpointRounding.AwayFromZero).ToString());
+            int paperWidth = 327;
+            int paperHeight = 748;
             printDialog.Document = printDocument1;
             printDocument1.DefaultPageSettings.PaperSize = new PaperSize("my5size", paperWidth, paperHeight);
             printDocument1.Print();
@@ -229,15 +229,12 @@ namespace Lotto프린터출력
         }
 
 
-        private void PrintOut(Graphics g, object printerPage)
+        private void PrintOut(Graphics g, int page)
         {
-
-            float dpix = g.DpiX;
-            float dpiy = g.DpiY;
             g.PageUnit = GraphicsUnit.Millimeter;
             // Range of game numbers on this page: page 0 gives 1 - 5, page 2 gives 11 - 15. The
             // full five is shown even on a short last page.
-            int getint1 = ((int)printerPage + 1) * 5 - 4;
+            int getint1 = (page + 1) * 5 - 4;
             int getint2 = getint1 + 4;
             if (printPageNumber)
             {
@@ -247,9 +244,6 @@ namespace Lotto프린터출력
             }
 
 
-            double offsetX = xoffset;
-            double offsetY = yoffset;
-
 
             // Mark grid in millimetres. Numbers run down columns of seven 3.4 mm apart from y =
             // 40, and each column sits 6.3 mm left of the last, starting at x = 70. For example,
@@ -257,25 +251,25 @@ namespace Lotto프린터출력
             const float ellep = 70.0f;
 
             six4numbers six64 = new six4numbers();
-            float mymove = (ellep * 1f);
+            float mymove = ellep;
             float myy = 6.3f;
             float myytop = 40;
             float myyup = 40 + 3.4f;
-            float myyup1 = ((float)(40 + 3.4 * 2));
-            float myyup2 = ((float)(40 + 3.4 * 3));
-            float myyup3 = ((float)(40 + 3.4 * 4));
-            float myyup4 = ((float)(40 + 3.4 * 5));
-            float myyup5 = ((float)(40 + 3.4 * 6));
+            float myyup1 = (float)(40 + 3.4 * 2);
+            float myyup2 = (float)(40 + 3.4 * 3);
+            float myyup3 = (float)(40 + 3.4 * 4);
+            float myyup4 = (float)(40 + 3.4 * 5);
+            float myyup5 = (float)(40 + 3.4 * 6);
 
 
-            mymove = (float)(mymove + offsetX);
-            myytop = (float)(myytop + (float)offsetY);
-            myyup = (float)(myyup + (float)offsetY);
-            myyup1 = (float)(myyup1 + (float)offsetY);
-            myyup2 = (float)(myyup2 + (float)offsetY);
-            myyup3 = (float)(myyup3 + (float)offsetY);
-            myyup4 = (float)(myyup4 + (float)offsetY);
-            myyup5 = (float)(myyup5 + (float)offsetY);
+            mymove = (float)(mymove + xoffset);
+            myytop += (float)yoffset;
+            myyup += (float)yoffset;
+            myyup1 += (float)yoffset;
+            myyup2 += (float)yoffset;
+            myyup3 += (float)yoffset;
+            myyup4 += (float)yoffset;
+            myyup5 += (float)yoffset;
 
             #region 점좌표 45개 좌표설정
 
@@ -358,22 +352,17 @@ namespace Lotto프린터출력
             #endregion 42~
             #endregion 점좌표 45개 좌표설정
 
-            string[] mynummm;
-
             // Rebuilt for every page; each entry is one game's numbers joined by commas.
             mynums = new List<string>(); // 최종 Array화된 숫자들 담김
             // Page p uses games p*5 to p*5+4. On the last page games 3 to 5 may not exist; the
             // empty catches skip them, so mynums can hold fewer than five entries.
-            int getint3 = (int)printerPage * 5; // 최대 5줄 인덱스// 한페이지 5게임
-            mynummm = list[getint3].ToList().ConvertAll<string>(x => x.ToString()).ToArray();
-            mynums.Add(string.Join(",", mynummm.ToList()));
-            mynummm = list[getint3 + 1].ToList().ConvertAll<string>(x => x.ToString()).ToArray();
-            mynums.Add(string.Join(",", mynummm.ToList()));
+            int getint3 = page * 5; // 최대 5줄 인덱스// 한페이지 5게임
+            mynums.Add(string.Join(",", list[getint3]));
+            mynums.Add(string.Join(",", list[getint3 + 1]));
 
             try
             {
-                mynummm = list[getint3 + 2].ToList().ConvertAll<string>(x => x.ToString()).ToArray();
-                mynums.Add(string.Join(",", mynummm.ToList()));
+                mynums.Add(string.Join(",", list[getint3 + 2]));
             }
             catch
             {
@@ -382,8 +371,7 @@ namespace Lotto프린터출력
 
             try
             {
-                mynummm = list[getint3 + 3].ToList().ConvertAll<string>(x => x.ToString()).ToArray();
-                mynums.Add(string.Join(",", mynummm.ToList()));
+                mynums.Add(string.Join(",", list[getint3 + 3]));
             }
             catch
             {
@@ -392,8 +380,7 @@ namespace Lotto프린터출력
 
             try
             {
-                mynummm = list[getint3 + 4].ToList().ConvertAll<string>(x => x.ToString()).ToArray();
-                mynums.Add(string.Join(",", mynummm.ToList()));
+                mynums.Add(string.Join(",", list[getint3 + 4]));
             }
             catch
             {
@@ -414,19 +401,16 @@ namespace Lotto프린터출력
                     {
                         if (mynums[0] != "a")
                         {
-                            float index = 0;
                             var splitgeting = mynums[0].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var qq = i + 1;
                                 // Matches whole comma-separated tokens, so number n is marked only
                                 // if "n" appears exactly; values outside 1 to 45 are never marked.
-                                if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
+                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
                                     // Each mark is a 2 x 1.5 mm ellipse whose top-left corner is
                                     // the grid point.
                                     g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y, 2, 1.5f); // 작은원 45
-                                    index++;
                                 }
                             }
                         }
@@ -457,8 +441,7 @@ namespace Lotto프린터출력
                             var splitgeting = mynums[1].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var qq = i + 1;
-                                if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
+                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
                                     g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy, 2, 1.5f); // 작은원 45
                                 }
@@ -475,7 +458,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy, 2, 1.5f); // 작은원 45      
                 }
 
             }
@@ -492,10 +475,9 @@ namespace Lotto프린터출력
                             var splitgeting = mynums[2].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var qq = i + 1;
-                                if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
+                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 2), 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 2, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -510,7 +492,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy) * 2), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 2, 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -526,10 +508,9 @@ namespace Lotto프린터출력
                             var splitgeting = mynums[3].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var qq = i + 1;
-                                if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
+                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 3), 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 3, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -544,7 +525,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy * 3)), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 3, 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -559,10 +540,9 @@ namespace Lotto프린터출력
                             var splitgeting = mynums[4].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                var qq = i + 1;
-                                if (splitgeting.Where(x => x == qq.ToString()).Count() > 0)
+                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + yyy * 4), 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 4, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -576,7 +556,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, (float)(six64.numbers[i].y + (yyy * 4)), 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 4, 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -597,24 +577,24 @@ namespace Lotto프린터출력
                         // here.
                         if (mynums[i] == "" || mynums[i] != "a" && CountStrings(mynums[i]) < 6 && CountStrings(mynums[i]) >= 1) // 비어 있거나 숫자가 6개 미만일 때 표시
                         {
-                            g.FillEllipse(Brushes.Black, t, (float)(t1), 2, 1.5f);
+                            g.FillEllipse(Brushes.Black, t, t1, 2, 1.5f);
                         }
                     }
                     catch
                     {
                     }
 
-                    t1 += (float)yyy;
+                    t1 += yyy;
                 }
             }
             else
             {
                 for (int i = 0; i < 5; i++)
                 {
-                    g.FillEllipse(Brushes.Black, t, (float)(t1), 2, 1.5f);
-                    g.FillEllipse(Brushes.Black, u, (float)(t1), 2, 1.5f);
+                    g.FillEllipse(Brushes.Black, t, t1, 2, 1.5f);
+                    g.FillEllipse(Brushes.Black, u, t1, 2, 1.5f);
 
-                    t1 += (float)yyy;
+                    t1 += yyy;
                 }
             }
         }
@@ -643,7 +623,7 @@ namespace Lotto프린터출력
             SaveFileDialog saveFileDlg = new SaveFileDialog();
             saveFileDlg.Filter = "*.xlsx|*.xlsx";
 
-            DialogResult result = saveFileDlg.ShowDialog();
+            saveFileDlg.ShowDialog();
 
             if (saveFileDlg.FileName != "")
             {
@@ -657,7 +637,7 @@ namespace Lotto프린터출력
                 }
                 catch (Exception ex)
                 {
-                    DialogResult loDlr = MessageBox.Show(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
 

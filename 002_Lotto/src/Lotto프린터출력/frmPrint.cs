@@ -163,7 +163,7 @@ namespace Lotto프린터출력
             {
                 config.topMargin = float.Parse(edTopMargin.Text);
             }
-            catch (Exception ex)
+            catch
             {
                 config.topMargin = 0;
             }
@@ -275,15 +275,15 @@ namespace Lotto프린터출력
         {
             if(cbxPrinters.SelectedIndex < 0)
             {
-                DialogResult result = MessageBox.Show("프린터를 선택해 주세요.", "정보");
-                bool focus = cbxPrinters.Focus();
+                MessageBox.Show("프린터를 선택해 주세요.", "정보");
+                cbxPrinters.Focus();
                 return false;
             }
             double tempd;
             double tempd2;
             if (!double.TryParse(edLeftMargin.Text, out tempd) || !double.TryParse(edTopMargin.Text, out tempd2))
             {
-                DialogResult result = MessageBox.Show("여백 값을 숫자로 입력해 주세요.", "알림");
+                MessageBox.Show("여백 값을 숫자로 입력해 주세요.", "알림");
                 return false;
             }
             LeftMarginValue = tempd;
@@ -315,8 +315,8 @@ namespace Lotto프린터출력
             SetDefaultPrinter(cbxPrinters.Items[cbxPrinters.SelectedIndex].ToString());
             // PaperSize takes hundredths of an inch, so 327 x 748 gives a page of about 83.0 x
             // 190.0 mm. The same size is set in btn묘화출력_Click.
-            int width = int.Parse(Math.Round(326.77183, 0, MidpointRounding.AwayFromZero).ToString());
-            int height = int.Parse(Math.Round(748.0319000000001, 0, MidpointRounding.AwayFromZero).ToString());
+            int width = 327;
+            int height = 748;
             dlgPrint.Document = prn로또;
             prn로또.DefaultPageSettings.PaperSize = new PaperSize("Custom Size", width, height);
             prn로또.Print();
@@ -348,9 +348,9 @@ namespace Lotto프린터출력
             lstCombinedNumbers.Add(numbers4.GetNumbersText());
             lstCombinedNumbers.Add(numbers5.GetNumbersText());
 
-            bool retval = SetDefaultPrinter(cbxPrinters.Items[cbxPrinters.SelectedIndex].ToString());
-            int width = int.Parse(Math.Round(326.77183, 0, MidpointRounding.AwayFromZero).ToString());
-            int height = int.Parse(Math.Round(748.0319000000001, 0, MidpointRounding.AwayFromZero).ToString());
+            SetDefaultPrinter(cbxPrinters.Items[cbxPrinters.SelectedIndex].ToString());
+            int width = 327;
+            int height = 748;
             dlgPrint.Document = prn로또;
             prn로또.DefaultPageSettings.PaperSize = new PaperSize("Custom Size", width, height);
             prn로또.Print();
@@ -383,9 +383,6 @@ namespace Lotto프린터출력
         /// <param name="e"></param>
         private void prn로또_PrintPage(object sender, PrintPageEventArgs e)
         {
-            float graphicsdpix = e.Graphics.DpiX;
-            float graphicsdpiy = e.Graphics.DpiY;
-
             // From here on every coordinate and size is in millimetres, so the 2 x 1.5 ellipses
             // are 2 mm wide and 1.5 mm tall whatever the printer DPI.
             e.Graphics.PageUnit = GraphicsUnit.Millimeter;
@@ -682,7 +679,7 @@ namespace Lotto프린터출력
         {
             frmLicense frmDlg = new frmLicense();
             frmDlg.SetPrintForm(this);
-            DialogResult returns = frmDlg.ShowDialog(); 
+            frmDlg.ShowDialog();
             frmDlg.Dispose();
         }
 
@@ -794,7 +791,7 @@ namespace Lotto프린터출력
 
             frmExcel frmDlg = new frmExcel();
             frmDlg.SetPrintForm(this);
-            DialogResult returns = frmDlg.ShowDialog();
+            frmDlg.ShowDialog();
             frmDlg.Dispose();
         }
 

@@ -25,8 +25,8 @@ namespace Lotto프린터출력
         /// </summary>
         int pageCount = 0, totalpage = 0, page = -1;
         bool IsNewMarkingDesign = true;
-        bool OnlyNumber;
-        frmPrint frmfrmf;
+        bool printPageNumber;
+        frmPrint frm;
         List<string> result_string = new List<string>();
         /// <summary>
         /// Holds one array per valid sheet row, in sheet order. A row's index is slip * 5 + game,
@@ -82,20 +82,20 @@ namespace Lotto프린터출력
             // Res is cleared so that loading a second file replaces the earlier rows instead of
             // appending to them.
             Res.Clear();
-            int cntt = 2;
+            int row = 2;
             int[] res;
             string _remark;
             // Row 1 is skipped. Reading stops at the first row whose A cell is empty, even if
             // later rows hold data.
-            while (cntt <= ws.Rows.Count)
+            while (row <= ws.Rows.Count)
             {
-                if (ws.Cells["A" + cntt].Value == null) break;
+                if (ws.Cells["A" + row].Value == null) break;
 
                 // Rejected rows are reported with their sheet row number and are left out of Res.
                 // Res indices therefore count valid rows only.
-                if (!LottoNumberParser.TryParseRow(ws.Cells["A" + cntt].Value.ToString(), out res, out _remark))
+                if (!LottoNumberParser.TryParseRow(ws.Cells["A" + row].Value.ToString(), out res, out _remark))
                 {
-                    check_res.Add(cntt + "행의 " + _remark);
+                    check_res.Add(row + "행의 " + _remark);
                 }
                 else
                 {
@@ -105,19 +105,19 @@ namespace Lotto프린터출력
                     b_result.Add(b_result.Count + 1 + ".  " + String.Join(", ", res) + result);
                     Res.Add(res);
                 }
-                cntt++;
+                row++;
             }
 
             lblCount.Text = b_result.Count.ToString(ResourceStrings.GetString(3336));
 
             // Ceiling division, five games per slip: 12 valid rows give 12 / 5 = 2, plus 1 for the
             // remainder, so 3 slips.
-            int leng = b_result.Count / 5;
-            if (b_result.Count % 5 > 0) leng++;
+            int pagecnt = b_result.Count / 5;
+            if (b_result.Count % 5 > 0) pagecnt++;
             // The row and slip counts above come from b_result and are fixed before this call.
             LottoRowPadder.Normalize(Res);
-            lblPaperCount.Text = leng.ToString(ResourceStrings.GetString(3336));
-            pageCount = leng;
+            lblPaperCount.Text = pagecnt.ToString(ResourceStrings.GetString(3336));
+            pageCount = pagecnt;
 
             var results = String.Join(Environment.NewLine, b_result);
             txtbox.Text = results;
@@ -125,7 +125,7 @@ namespace Lotto프린터출력
             lblTotalLabel.Text = "총 " + lblPaperCount.Text + "장, " + lblCount.Text + " 출력할 수 있습니다.";
 
             // With no valid rows there is nothing to print, so the button stays disabled.
-            btnPrint.Enabled = leng > 0;
+            btnPrint.Enabled = pagecnt > 0;
 
             return check_res;
         }
@@ -134,13 +134,13 @@ namespace Lotto프린터출력
         {
             totalpage = pageCount;
             this.page = 0;
-            // frmfrmf must have been set through SetPrintForm before printing. Margins are re-read
+            // frm must have been set through SetPrintForm before printing. Margins are re-read
             // here from LeftMargin and TopMargin, replacing the values stored in SetPrintForm.
-            pageCenterX = frmfrmf.LeftMargin;
-            pageCenterY = frmfrmf.TopMargin;
+            xoffset = frm.LeftMargin;
+            yoffset = frm.TopMargin;
 
             // This changes the Windows default printer for the user, not just for this document.
-            SetDefaultPrinter(frmfrmf.SelectedPrinter);
+            SetDefaultPrinter(frm.SelectedPrinter);
 
             // PaperSize takes hundredths of an inch, so 327 x 748 is a page of 3.27 by 7.48 inches.
             int width = 327;
@@ -150,13 +150,13 @@ namespace Lotto프린터출력
             pdPrint.DefaultPageSettings.PaperSize = new PaperSize("titleControlNew", width, height);
             pdPrint.Print();
         }
-        internal void SetPrintForm(frmPrint frmfrmf)
+        internal void SetPrintForm(frmPrint frm)
         {
-            this.frmfrmf = frmfrmf;
-            pageCenterX = frmfrmf.LeftMarginValue;
-            pageCenterY = frmfrmf.TopMarginValue;
+            this.frm = frm;
+            xoffset = frm.LeftMarginValue;
+            yoffset = frm.TopMarginValue;
         }
-        double pageCenterX, pageCenterY;
+        double xoffset, yoffset;
         /// <summary>
         /// Called once per slip. Printing stops after slip totalpage - 1.
         /// </summary>
@@ -171,131 +171,131 @@ namespace Lotto프린터출력
         /// Draws one slip. After PageUnit is set, every coordinate and mark size below is in
         /// millimetres.
         /// </summary>
-        private void printAllDraw(Graphics g, int pagecount)
+        private void printAllDraw(Graphics g, int pageIndex)
         {
             g.PageUnit = GraphicsUnit.Millimeter;
             // Slip 2 covers rows 11 to 15.
-            int startno = (pagecount * 5) + 1;
+            int startno = (pageIndex * 5) + 1;
             int endno = startno + 4;
 
             // The checkbox only adds this row-range caption. The marks below are drawn either way.
-            if (OnlyNumber)
+            if (printPageNumber)
                 using (FontFamily family = new FontFamily("Malgun Gothic"))
                 using (Font font = new Font(family, 10, FontStyle.Bold))
                     g.DrawString(string.Format(ResourceStrings.GetString(3453), startno, endno),
                         font, Brushes.Black,
                         new PointF(10f, 10f));
 
-            frmPrint.six4numbers setSixFor = new frmPrint.six4numbers();
+            frmPrint.six4numbers six4Numbers = new frmPrint.six4numbers();
 
             // Number n (i = n - 1) sits at x = 70 + left - 6.3 * (i / 7) and y = 40 + top + 3.4 *
-            // (i % 7). For n = 10 that is x = 63.7 + left, y = 46.8 + top. The conspaceX values
-            // hold y positions, so the top margin is added to them.
+            // (i % 7). For n = 10 that is x = 63.7 + left, y = 46.8 + top. The firstrow and row
+            // values hold y positions, so the top margin is added to them.
             float lineX = 70f;
-            float conspaceY = 6.3f, conspaceX = 40f,
-                 No1conspaceX = conspaceX + 3.4f,
-                 No2conspaceX = conspaceX + 3.4f * 2,
-                 No3conspaceX = conspaceX + 3.4f * 3,
-                 No4conspaceX = conspaceX + 3.4f * 4,
-                 No5conspaceX = conspaceX + 3.4f * 5,
-                 No6conspaceX = conspaceX + 3.4f * 6;
+            float distancex = 6.3f, firstrow = 40f,
+                 row1 = firstrow + 3.4f,
+                 row2 = firstrow + 3.4f * 2,
+                 row3 = firstrow + 3.4f * 3,
+                 row4 = firstrow + 3.4f * 4,
+                 row5 = firstrow + 3.4f * 5,
+                 row6 = firstrow + 3.4f * 6;
 
-            lineX += (float)pageCenterX;
-            conspaceX += (float)pageCenterY;
-            No1conspaceX += (float)pageCenterY;
-            No2conspaceX += (float)pageCenterY;
-            No3conspaceX += (float)pageCenterY;
-            No4conspaceX += (float)pageCenterY;
-            No5conspaceX += (float)pageCenterY;
-            No6conspaceX += (float)pageCenterY;
+            lineX += (float)xoffset;
+            firstrow += (float)yoffset;
+            row1 += (float)yoffset;
+            row2 += (float)yoffset;
+            row3 += (float)yoffset;
+            row4 += (float)yoffset;
+            row5 += (float)yoffset;
+            row6 += (float)yoffset;
 
-            setSixFor.numbers[0] = new frmPrint.number { x = lineX, y = conspaceX };
-            setSixFor.numbers[1] = new frmPrint.number { x = lineX, y = No1conspaceX };
-            setSixFor.numbers[2] = new frmPrint.number { x = lineX, y = No2conspaceX };
-            setSixFor.numbers[3] = new frmPrint.number { x = lineX, y = No3conspaceX };
-            setSixFor.numbers[4] = new frmPrint.number { x = lineX, y = No4conspaceX };
-            setSixFor.numbers[5] = new frmPrint.number { x = lineX, y = No5conspaceX };
-            setSixFor.numbers[6] = new frmPrint.number { x = lineX, y = No6conspaceX };
+            six4Numbers.numbers[0] = new frmPrint.number { x = lineX, y = firstrow };
+            six4Numbers.numbers[1] = new frmPrint.number { x = lineX, y = row1 };
+            six4Numbers.numbers[2] = new frmPrint.number { x = lineX, y = row2 };
+            six4Numbers.numbers[3] = new frmPrint.number { x = lineX, y = row3 };
+            six4Numbers.numbers[4] = new frmPrint.number { x = lineX, y = row4 };
+            six4Numbers.numbers[5] = new frmPrint.number { x = lineX, y = row5 };
+            six4Numbers.numbers[6] = new frmPrint.number { x = lineX, y = row6 };
 
-            lineX -= conspaceY;
+            lineX -= distancex;
 
-            setSixFor.numbers[7] = new frmPrint.number { x = lineX, y = conspaceX };
-            setSixFor.numbers[8] = new frmPrint.number { x = lineX, y = No1conspaceX };
-            setSixFor.numbers[9] = new frmPrint.number { x = lineX, y = No2conspaceX };
-            setSixFor.numbers[10] = new frmPrint.number { x = lineX, y = No3conspaceX };
-            setSixFor.numbers[11] = new frmPrint.number { x = lineX, y = No4conspaceX };
-            setSixFor.numbers[12] = new frmPrint.number { x = lineX, y = No5conspaceX };
-            setSixFor.numbers[13] = new frmPrint.number { x = lineX, y = No6conspaceX };
+            six4Numbers.numbers[7] = new frmPrint.number { x = lineX, y = firstrow };
+            six4Numbers.numbers[8] = new frmPrint.number { x = lineX, y = row1 };
+            six4Numbers.numbers[9] = new frmPrint.number { x = lineX, y = row2 };
+            six4Numbers.numbers[10] = new frmPrint.number { x = lineX, y = row3 };
+            six4Numbers.numbers[11] = new frmPrint.number { x = lineX, y = row4 };
+            six4Numbers.numbers[12] = new frmPrint.number { x = lineX, y = row5 };
+            six4Numbers.numbers[13] = new frmPrint.number { x = lineX, y = row6 };
 
-            lineX -= conspaceY;
+            lineX -= distancex;
 
-            setSixFor.numbers[14] = new frmPrint.number { x = lineX, y = conspaceX };
-            setSixFor.numbers[15] = new frmPrint.number { x = lineX, y = No1conspaceX };
-            setSixFor.numbers[16] = new frmPrint.number { x = lineX, y = No2conspaceX };
-            setSixFor.numbers[17] = new frmPrint.number { x = lineX, y = No3conspaceX };
-            setSixFor.numbers[18] = new frmPrint.number { x = lineX, y = No4conspaceX };
-            setSixFor.numbers[19] = new frmPrint.number { x = lineX, y = No5conspaceX };
-            setSixFor.numbers[20] = new frmPrint.number { x = lineX, y = No6conspaceX };
+            six4Numbers.numbers[14] = new frmPrint.number { x = lineX, y = firstrow };
+            six4Numbers.numbers[15] = new frmPrint.number { x = lineX, y = row1 };
+            six4Numbers.numbers[16] = new frmPrint.number { x = lineX, y = row2 };
+            six4Numbers.numbers[17] = new frmPrint.number { x = lineX, y = row3 };
+            six4Numbers.numbers[18] = new frmPrint.number { x = lineX, y = row4 };
+            six4Numbers.numbers[19] = new frmPrint.number { x = lineX, y = row5 };
+            six4Numbers.numbers[20] = new frmPrint.number { x = lineX, y = row6 };
 
-            lineX -= conspaceY;
+            lineX -= distancex;
 
-            setSixFor.numbers[21] = new frmPrint.number { x = lineX, y = conspaceX };
-            setSixFor.numbers[22] = new frmPrint.number { x = lineX, y = No1conspaceX };
-            setSixFor.numbers[23] = new frmPrint.number { x = lineX, y = No2conspaceX };
-            setSixFor.numbers[24] = new frmPrint.number { x = lineX, y = No3conspaceX };
-            setSixFor.numbers[25] = new frmPrint.number { x = lineX, y = No4conspaceX };
-            setSixFor.numbers[26] = new frmPrint.number { x = lineX, y = No5conspaceX };
-            setSixFor.numbers[27] = new frmPrint.number { x = lineX, y = No6conspaceX };
+            six4Numbers.numbers[21] = new frmPrint.number { x = lineX, y = firstrow };
+            six4Numbers.numbers[22] = new frmPrint.number { x = lineX, y = row1 };
+            six4Numbers.numbers[23] = new frmPrint.number { x = lineX, y = row2 };
+            six4Numbers.numbers[24] = new frmPrint.number { x = lineX, y = row3 };
+            six4Numbers.numbers[25] = new frmPrint.number { x = lineX, y = row4 };
+            six4Numbers.numbers[26] = new frmPrint.number { x = lineX, y = row5 };
+            six4Numbers.numbers[27] = new frmPrint.number { x = lineX, y = row6 };
 
-            lineX -= conspaceY;
+            lineX -= distancex;
 
-            setSixFor.numbers[28] = new frmPrint.number { x = lineX, y = conspaceX };
-            setSixFor.numbers[29] = new frmPrint.number { x = lineX, y = No1conspaceX };
-            setSixFor.numbers[30] = new frmPrint.number { x = lineX, y = No2conspaceX };
-            setSixFor.numbers[31] = new frmPrint.number { x = lineX, y = No3conspaceX };
-            setSixFor.numbers[32] = new frmPrint.number { x = lineX, y = No4conspaceX };
-            setSixFor.numbers[33] = new frmPrint.number { x = lineX, y = No5conspaceX };
-            setSixFor.numbers[34] = new frmPrint.number { x = lineX, y = No6conspaceX };
+            six4Numbers.numbers[28] = new frmPrint.number { x = lineX, y = firstrow };
+            six4Numbers.numbers[29] = new frmPrint.number { x = lineX, y = row1 };
+            six4Numbers.numbers[30] = new frmPrint.number { x = lineX, y = row2 };
+            six4Numbers.numbers[31] = new frmPrint.number { x = lineX, y = row3 };
+            six4Numbers.numbers[32] = new frmPrint.number { x = lineX, y = row4 };
+            six4Numbers.numbers[33] = new frmPrint.number { x = lineX, y = row5 };
+            six4Numbers.numbers[34] = new frmPrint.number { x = lineX, y = row6 };
 
-            lineX -= conspaceY;
+            lineX -= distancex;
 
-            setSixFor.numbers[35] = new frmPrint.number { x = lineX, y = conspaceX };
-            setSixFor.numbers[36] = new frmPrint.number { x = lineX, y = No1conspaceX };
-            setSixFor.numbers[37] = new frmPrint.number { x = lineX, y = No2conspaceX };
-            setSixFor.numbers[38] = new frmPrint.number { x = lineX, y = No3conspaceX };
-            setSixFor.numbers[39] = new frmPrint.number { x = lineX, y = No4conspaceX };
-            setSixFor.numbers[40] = new frmPrint.number { x = lineX, y = No5conspaceX };
-            setSixFor.numbers[41] = new frmPrint.number { x = lineX, y = No6conspaceX };
+            six4Numbers.numbers[35] = new frmPrint.number { x = lineX, y = firstrow };
+            six4Numbers.numbers[36] = new frmPrint.number { x = lineX, y = row1 };
+            six4Numbers.numbers[37] = new frmPrint.number { x = lineX, y = row2 };
+            six4Numbers.numbers[38] = new frmPrint.number { x = lineX, y = row3 };
+            six4Numbers.numbers[39] = new frmPrint.number { x = lineX, y = row4 };
+            six4Numbers.numbers[40] = new frmPrint.number { x = lineX, y = row5 };
+            six4Numbers.numbers[41] = new frmPrint.number { x = lineX, y = row6 };
 
-            lineX -= conspaceY;
+            lineX -= distancex;
 
-            setSixFor.numbers[42] = new frmPrint.number { x = lineX, y = conspaceX };
-            setSixFor.numbers[43] = new frmPrint.number { x = lineX, y = No1conspaceX };
-            setSixFor.numbers[44] = new frmPrint.number { x = lineX, y = No2conspaceX };
+            six4Numbers.numbers[42] = new frmPrint.number { x = lineX, y = firstrow };
+            six4Numbers.numbers[43] = new frmPrint.number { x = lineX, y = row1 };
+            six4Numbers.numbers[44] = new frmPrint.number { x = lineX, y = row2 };
 
             // Rebuilt for every slip, so it holds only this slip's rows.
             result_string = new List<string>();
 
-            // Rows Index and Index + 1 are read outside any try, so Res must hold at least Index +
+            // Rows index and index + 1 are read outside any try, so Res must hold at least index +
             // 2 entries. Rows 3 to 5 are skipped silently when absent, leaving 2 to 5 strings.
-            int Index = (pagecount * 5);
+            int index = (pageIndex * 5);
             // The matching below splits on ',' and compares each piece with the bare number text.
             // The 3251 separator must therefore split into pieces with no extra characters.
-            result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index]));
-            result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 1]));
+            result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[index]));
+            result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[index + 1]));
             try
             {
-                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 2]));
+                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[index + 2]));
             }
             catch { }
             try
             {
-                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 3]));
+                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[index + 3]));
             }
             catch { }
             try
             {
-                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[Index + 4]));
+                result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[index + 4]));
 
             }
             catch { }
@@ -321,7 +321,7 @@ namespace Lotto프린터출력
                                 // outside 1 to 45 never match.
                                 if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y, 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y, 2f, 1.5f);
                                 }
                             }
                         }
@@ -334,7 +334,7 @@ namespace Lotto프린터출력
                 // Fills all 45 positions of the game regardless of the data.
                 for (int i = 0; i < 45; i++)
                 {
-                    var item = setSixFor.numbers[i];
+                    var item = six4Numbers.numbers[i];
                     g.FillEllipse(Brushes.Black, item.x, item.y, 2f, 1.5f);
                 }
             }
@@ -351,7 +351,7 @@ namespace Lotto프린터출력
                             {
                                 if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace, 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace, 2f, 1.5f);
                                 }
                             }
                         }
@@ -363,7 +363,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    var item = setSixFor.numbers[i];
+                    var item = six4Numbers.numbers[i];
                     g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace, 2f, 1.5f);
                 }
             }
@@ -380,7 +380,7 @@ namespace Lotto프린터출력
                             {
                                 if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace * 2, 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 2, 2f, 1.5f);
                                 }
                             }
                         }
@@ -392,7 +392,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    var item = setSixFor.numbers[i];
+                    var item = six4Numbers.numbers[i];
                     g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace * 2, 2f, 1.5f);
                 }
             }
@@ -410,7 +410,7 @@ namespace Lotto프린터출력
                             {
                                 if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace * 3, 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 3, 2f, 1.5f);
                                 }
                             }
                         }
@@ -423,7 +423,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    var item = setSixFor.numbers[i];
+                    var item = six4Numbers.numbers[i];
                     g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace * 3, 2f, 1.5f);
                 }
             }
@@ -440,7 +440,7 @@ namespace Lotto프린터출력
                             {
                                 if (data.Where(c => c == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, setSixFor.numbers[i].x, setSixFor.numbers[i].y + lineSpace * 4, 2f, 1.5f);
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 4, 2f, 1.5f);
                                 }
                             }
                         }
@@ -453,17 +453,17 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    var item = setSixFor.numbers[i];
+                    var item = six4Numbers.numbers[i];
                     g.FillEllipse(Brushes.Black, item.x, item.y + lineSpace * 4, 2f, 1.5f);
                 }
             }
 
 
             // The extra per-game mark sits at x = 13 + left and y = 60.3 + top + k * 27.33.
-            float centerX1 = 13f + (float)pageCenterX;
-            float centerX2 = 6.7f + (float)pageCenterX;
+            float markX = 13f + (float)xoffset;
+            float markX2 = 6.7f + (float)xoffset;
 
-            float centerY3 = 60.3f + (float)pageCenterY;
+            float markY = 60.3f + (float)yoffset;
 
             for (int i = 0; i < 5; i++)
             {
@@ -473,9 +473,9 @@ namespace Lotto프린터출력
                     {
                         // && binds tighter than ||. The mark is drawn for an empty string, or for
                         // a non-"0" string with 1 to 5 numbers, e.g. "3,7,12,20,41".
-                        if (result_string[i] == "" || result_string[i] != "0" && get5Count(result_string[i]) < 6 && get5Count(result_string[i]) >= 1)
+                        if (result_string[i] == "" || result_string[i] != "0" && CountStrings(result_string[i]) < 6 && CountStrings(result_string[i]) >= 1)
                         {
-                            g.FillEllipse(Brushes.Black, centerX1, centerY3, 2f, 1.5f);
+                            g.FillEllipse(Brushes.Black, markX, markY, 2f, 1.5f);
                         }
                     }
                     catch
@@ -485,17 +485,17 @@ namespace Lotto프린터출력
                 }
                 else
                 {
-                    g.FillEllipse(Brushes.Black, centerX1, centerY3, 2f, 1.5f);
-                    g.FillEllipse(Brushes.Black, centerX2, centerY3, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, markX, markY, 2f, 1.5f);
+                    g.FillEllipse(Brushes.Black, markX2, markY, 2f, 1.5f);
                 }
 
-                centerY3 += lineSpace;
+                markY += lineSpace;
             }
         }
         /// <summary>
         /// Counts the non-empty pieces after splitting on ','. An empty string gives 0.
         /// </summary>
-        private int get5Count(string c)
+        private int CountStrings(string c)
         {
             int Count = 0;
 
@@ -536,7 +536,7 @@ namespace Lotto프린터출력
 
         private void chkDesign_CheckedChanged(object sender, EventArgs e)
         {
-            this.OnlyNumber = chkDesign.Checked;
+            this.printPageNumber = chkDesign.Checked;
         }
 
         private void frmExcel_Load(object sender, EventArgs e)

@@ -34,7 +34,7 @@ namespace Lotto프린터출력
         /// Page count, 5 games per page rounded up, set by ExcelFileRead.
         /// </summary>
         int pagecount;//총장수
-        int mypagecount;//내가셀총갯수
+        int totalpage;//내가셀총갯수
 
         /// <summary>
         /// Offsets in millimetres, added to every mark position because PrintOut draws in
@@ -94,7 +94,7 @@ namespace Lotto프린터출력
             }
         }
 
-        List<string> mynums = new List<string>();
+        List<string> result_string = new List<string>();
 
         internal List<string> ExcelFileRead(string fileName)
         {
@@ -180,7 +180,7 @@ namespace Lotto프린터출력
         /// </summary>
         private void btnPrintAutoPrint_Click(object sender, System.EventArgs e)
         {
-            mypagecount = pagecount;
+            totalpage = pagecount;
             printerPage = 0;
             xoffset = frm.LeftMargin;
             yoffset = frm.TopMargin;
@@ -199,9 +199,9 @@ namespace Lotto프린터출력
         /// <summary>
         /// Keeps the settings window used at print time and takes its initial offsets in mm.
         /// </summary>
-        internal void SetPrintForm(frmPrint freq)
+        internal void SetPrintForm(frmPrint frm)
         {
-            this.frm = freq;
+            this.frm = frm;
             xoffset = frm.LeftMarginValue;
             yoffset = frm.TopMarginValue;
         }
@@ -215,12 +215,12 @@ namespace Lotto프린터출력
             try
             {
                 PrintOut(e.Graphics, printerPage);
-                // Incremented after drawing, so the job stops once mypagecount pages have been
+                // Incremented after drawing, so the job stops once totalpage pages have been
                 // drawn.
                 printerPage++;
 
                 // 페이지 출력 범위 설정을 여기서 정한다.
-                e.HasMorePages = (printerPage < mypagecount);
+                e.HasMorePages = (printerPage < totalpage);
             }
             catch (Exception ex)
             {
@@ -229,18 +229,18 @@ namespace Lotto프린터출력
         }
 
 
-        private void PrintOut(Graphics g, int page)
+        private void PrintOut(Graphics g, int pageIndex)
         {
             g.PageUnit = GraphicsUnit.Millimeter;
             // Range of game numbers on this page: page 0 gives 1 - 5, page 2 gives 11 - 15. The
             // full five is shown even on a short last page.
-            int getint1 = (page + 1) * 5 - 4;
-            int getint2 = getint1 + 4;
+            int startno = (pageIndex + 1) * 5 - 4;
+            int endno = startno + 4;
             if (printPageNumber)
             {
                 using (FontFamily family = new FontFamily("맑은 고딕"))
                 using (Font font = new Font(family, 10, FontStyle.Bold))
-                    g.DrawString(string.Format("{0} - {1}", getint1, getint2), font, Brushes.Black, 10, 10);
+                    g.DrawString(string.Format("{0} - {1}", startno, endno), font, Brushes.Black, 10, 10);
             }
 
 
@@ -248,121 +248,119 @@ namespace Lotto프린터출력
             // Mark grid in millimetres. Numbers run down columns of seven 3.4 mm apart from y =
             // 40, and each column sits 6.3 mm left of the last, starting at x = 70. For example,
             // 45 is index 44, column 6, row 2: x = 70 - 37.8 = 32.2, y = 46.8, plus the offsets.
-            const float ellep = 70.0f;
-
-            six4numbers six64 = new six4numbers();
-            float mymove = ellep;
-            float myy = 6.3f;
-            float myytop = 40;
-            float myyup = 40 + 3.4f;
-            float myyup1 = (float)(40 + 3.4 * 2);
-            float myyup2 = (float)(40 + 3.4 * 3);
-            float myyup3 = (float)(40 + 3.4 * 4);
-            float myyup4 = (float)(40 + 3.4 * 5);
-            float myyup5 = (float)(40 + 3.4 * 6);
+            six4numbers six4Numbers = new six4numbers();
+            float lineX = 70.0f;
+            float distancex = 6.3f;
+            float firstrow = 40;
+            float row1 = 40 + 3.4f;
+            float row2 = (float)(40 + 3.4 * 2);
+            float row3 = (float)(40 + 3.4 * 3);
+            float row4 = (float)(40 + 3.4 * 4);
+            float row5 = (float)(40 + 3.4 * 5);
+            float row6 = (float)(40 + 3.4 * 6);
 
 
-            mymove = (float)(mymove + xoffset);
-            myytop += (float)yoffset;
-            myyup += (float)yoffset;
-            myyup1 += (float)yoffset;
-            myyup2 += (float)yoffset;
-            myyup3 += (float)yoffset;
-            myyup4 += (float)yoffset;
-            myyup5 += (float)yoffset;
+            lineX = (float)(lineX + xoffset);
+            firstrow += (float)yoffset;
+            row1 += (float)yoffset;
+            row2 += (float)yoffset;
+            row3 += (float)yoffset;
+            row4 += (float)yoffset;
+            row5 += (float)yoffset;
+            row6 += (float)yoffset;
 
             #region 점좌표 45개 좌표설정
 
             #region 0~6
-            six64.numbers[0] = new number() { x = mymove, y = myytop };
-            six64.numbers[1] = new number() { x = mymove, y = myyup };
-            six64.numbers[2] = new number() { x = mymove, y = myyup1 };
-            six64.numbers[3] = new number() { x = mymove, y = myyup2 };
-            six64.numbers[4] = new number() { x = mymove, y = myyup3 };
-            six64.numbers[5] = new number() { x = mymove, y = myyup4 };
-            six64.numbers[6] = new number() { x = mymove, y = myyup5 };
+            six4Numbers.numbers[0] = new number() { x = lineX, y = firstrow };
+            six4Numbers.numbers[1] = new number() { x = lineX, y = row1 };
+            six4Numbers.numbers[2] = new number() { x = lineX, y = row2 };
+            six4Numbers.numbers[3] = new number() { x = lineX, y = row3 };
+            six4Numbers.numbers[4] = new number() { x = lineX, y = row4 };
+            six4Numbers.numbers[5] = new number() { x = lineX, y = row5 };
+            six4Numbers.numbers[6] = new number() { x = lineX, y = row6 };
             #endregion 0~6
 
-            mymove = mymove - myy;
+            lineX = lineX - distancex;
 
             #region 7~
-            six64.numbers[7] = new number() { x = mymove, y = myytop };
-            six64.numbers[8] = new number() { x = mymove, y = myyup };
-            six64.numbers[9] = new number() { x = mymove, y = myyup1 };
-            six64.numbers[10] = new number() { x = mymove, y = myyup2 };
-            six64.numbers[11] = new number() { x = mymove, y = myyup3 };
-            six64.numbers[12] = new number() { x = mymove, y = myyup4 };
-            six64.numbers[13] = new number() { x = mymove, y = myyup5 };
+            six4Numbers.numbers[7] = new number() { x = lineX, y = firstrow };
+            six4Numbers.numbers[8] = new number() { x = lineX, y = row1 };
+            six4Numbers.numbers[9] = new number() { x = lineX, y = row2 };
+            six4Numbers.numbers[10] = new number() { x = lineX, y = row3 };
+            six4Numbers.numbers[11] = new number() { x = lineX, y = row4 };
+            six4Numbers.numbers[12] = new number() { x = lineX, y = row5 };
+            six4Numbers.numbers[13] = new number() { x = lineX, y = row6 };
             #endregion 7~
 
-            mymove = mymove - myy;
+            lineX = lineX - distancex;
 
             #region 14~
-            six64.numbers[14] = new number() { x = mymove, y = myytop };
-            six64.numbers[15] = new number() { x = mymove, y = myyup };
-            six64.numbers[16] = new number() { x = mymove, y = myyup1 };
-            six64.numbers[17] = new number() { x = mymove, y = myyup2 };
-            six64.numbers[18] = new number() { x = mymove, y = myyup3 };
-            six64.numbers[19] = new number() { x = mymove, y = myyup4 };
-            six64.numbers[20] = new number() { x = mymove, y = myyup5 };
+            six4Numbers.numbers[14] = new number() { x = lineX, y = firstrow };
+            six4Numbers.numbers[15] = new number() { x = lineX, y = row1 };
+            six4Numbers.numbers[16] = new number() { x = lineX, y = row2 };
+            six4Numbers.numbers[17] = new number() { x = lineX, y = row3 };
+            six4Numbers.numbers[18] = new number() { x = lineX, y = row4 };
+            six4Numbers.numbers[19] = new number() { x = lineX, y = row5 };
+            six4Numbers.numbers[20] = new number() { x = lineX, y = row6 };
             #endregion 14~
 
-            mymove = mymove - myy;
+            lineX = lineX - distancex;
 
             #region 21~
-            six64.numbers[21] = new number() { x = mymove, y = myytop };
-            six64.numbers[22] = new number() { x = mymove, y = myyup };
-            six64.numbers[23] = new number() { x = mymove, y = myyup1 };
-            six64.numbers[24] = new number() { x = mymove, y = myyup2 };
-            six64.numbers[25] = new number() { x = mymove, y = myyup3 };
-            six64.numbers[26] = new number() { x = mymove, y = myyup4 };
-            six64.numbers[27] = new number() { x = mymove, y = myyup5 };
+            six4Numbers.numbers[21] = new number() { x = lineX, y = firstrow };
+            six4Numbers.numbers[22] = new number() { x = lineX, y = row1 };
+            six4Numbers.numbers[23] = new number() { x = lineX, y = row2 };
+            six4Numbers.numbers[24] = new number() { x = lineX, y = row3 };
+            six4Numbers.numbers[25] = new number() { x = lineX, y = row4 };
+            six4Numbers.numbers[26] = new number() { x = lineX, y = row5 };
+            six4Numbers.numbers[27] = new number() { x = lineX, y = row6 };
             #endregion 21~
 
-            mymove = mymove - myy;
+            lineX = lineX - distancex;
 
             #region 28~
-            six64.numbers[28] = new number() { x = mymove, y = myytop };
-            six64.numbers[29] = new number() { x = mymove, y = myyup };
-            six64.numbers[30] = new number() { x = mymove, y = myyup1 };
-            six64.numbers[31] = new number() { x = mymove, y = myyup2 };
-            six64.numbers[32] = new number() { x = mymove, y = myyup3 };
-            six64.numbers[33] = new number() { x = mymove, y = myyup4 };
-            six64.numbers[34] = new number() { x = mymove, y = myyup5 };
+            six4Numbers.numbers[28] = new number() { x = lineX, y = firstrow };
+            six4Numbers.numbers[29] = new number() { x = lineX, y = row1 };
+            six4Numbers.numbers[30] = new number() { x = lineX, y = row2 };
+            six4Numbers.numbers[31] = new number() { x = lineX, y = row3 };
+            six4Numbers.numbers[32] = new number() { x = lineX, y = row4 };
+            six4Numbers.numbers[33] = new number() { x = lineX, y = row5 };
+            six4Numbers.numbers[34] = new number() { x = lineX, y = row6 };
             #endregion 28~
 
-            mymove = mymove - myy;
+            lineX = lineX - distancex;
 
             #region 35~
-            six64.numbers[35] = new number() { x = mymove, y = myytop };
-            six64.numbers[36] = new number() { x = mymove, y = myyup };
-            six64.numbers[37] = new number() { x = mymove, y = myyup1 };
-            six64.numbers[38] = new number() { x = mymove, y = myyup2 };
-            six64.numbers[39] = new number() { x = mymove, y = myyup3 };
-            six64.numbers[40] = new number() { x = mymove, y = myyup4 };
-            six64.numbers[41] = new number() { x = mymove, y = myyup5 };
+            six4Numbers.numbers[35] = new number() { x = lineX, y = firstrow };
+            six4Numbers.numbers[36] = new number() { x = lineX, y = row1 };
+            six4Numbers.numbers[37] = new number() { x = lineX, y = row2 };
+            six4Numbers.numbers[38] = new number() { x = lineX, y = row3 };
+            six4Numbers.numbers[39] = new number() { x = lineX, y = row4 };
+            six4Numbers.numbers[40] = new number() { x = lineX, y = row5 };
+            six4Numbers.numbers[41] = new number() { x = lineX, y = row6 };
             #endregion 35~
 
-            mymove = mymove - myy;
+            lineX = lineX - distancex;
 
             #region 42~
-            six64.numbers[42] = new number() { x = mymove, y = myytop };
-            six64.numbers[43] = new number() { x = mymove, y = myyup };
-            six64.numbers[44] = new number() { x = mymove, y = myyup1 };
+            six4Numbers.numbers[42] = new number() { x = lineX, y = firstrow };
+            six4Numbers.numbers[43] = new number() { x = lineX, y = row1 };
+            six4Numbers.numbers[44] = new number() { x = lineX, y = row2 };
             #endregion 42~
             #endregion 점좌표 45개 좌표설정
 
             // Rebuilt for every page; each entry is one game's numbers joined by commas.
-            mynums = new List<string>(); // 최종 Array화된 숫자들 담김
+            result_string = new List<string>(); // 최종 Array화된 숫자들 담김
             // Page p uses games p*5 to p*5+4. On the last page games 3 to 5 may not exist; the
-            // empty catches skip them, so mynums can hold fewer than five entries.
-            int getint3 = page * 5; // 최대 5줄 인덱스// 한페이지 5게임
-            mynums.Add(string.Join(",", list[getint3]));
-            mynums.Add(string.Join(",", list[getint3 + 1]));
+            // empty catches skip them, so result_string can hold fewer than five entries.
+            int index = pageIndex * 5; // 최대 5줄 인덱스// 한페이지 5게임
+            result_string.Add(string.Join(",", list[index]));
+            result_string.Add(string.Join(",", list[index + 1]));
 
             try
             {
-                mynums.Add(string.Join(",", list[getint3 + 2]));
+                result_string.Add(string.Join(",", list[index + 2]));
             }
             catch
             {
@@ -371,7 +369,7 @@ namespace Lotto프린터출력
 
             try
             {
-                mynums.Add(string.Join(",", list[getint3 + 3]));
+                result_string.Add(string.Join(",", list[index + 3]));
             }
             catch
             {
@@ -380,7 +378,7 @@ namespace Lotto프린터출력
 
             try
             {
-                mynums.Add(string.Join(",", list[getint3 + 4]));
+                result_string.Add(string.Join(",", list[index + 4]));
             }
             catch
             {
@@ -388,29 +386,29 @@ namespace Lotto프린터출력
             }
 
             // Vertical step in mm between the five game blocks on a slip; block k is drawn at y +
-            // yyy * k.
-            float yyy = 27.33f;
+            // lineSpace * k.
+            float lineSpace = 27.33f;
 
             if (this.printBackgroundNum)
             {
                 try
                 {
-                    // A missing mynums entry throws here and the catch skips that block. Entries
-                    // equal to "" or "a" get no number marks.
-                    if (mynums[0] != "")
+                    // A missing result_string entry throws here and the catch skips that block.
+                    // Entries equal to "" or "a" get no number marks.
+                    if (result_string[0] != "")
                     {
-                        if (mynums[0] != "a")
+                        if (result_string[0] != "a")
                         {
-                            var splitgeting = mynums[0].Split(',');
+                            var data = result_string[0].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
                                 // Matches whole comma-separated tokens, so number n is marked only
                                 // if "n" appears exactly; values outside 1 to 45 are never marked.
-                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
+                                if (data.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
                                     // Each mark is a 2 x 1.5 mm ellipse whose top-left corner is
                                     // the grid point.
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y, 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -425,7 +423,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y, 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y, 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -434,16 +432,16 @@ namespace Lotto프린터출력
             {
                 try
                 {
-                    if (mynums[1] != "")
+                    if (result_string[1] != "")
                     {
-                        if (mynums[1] != "a")
+                        if (result_string[1] != "a")
                         {
-                            var splitgeting = mynums[1].Split(',');
+                            var data = result_string[1].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
+                                if (data.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy, 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -458,7 +456,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy, 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace, 2, 1.5f); // 작은원 45      
                 }
 
             }
@@ -468,16 +466,16 @@ namespace Lotto프린터출력
                 try
                 {
 
-                    if (mynums[2] != "")
+                    if (result_string[2] != "")
                     {
-                        if (mynums[2] != "a")
+                        if (result_string[2] != "a")
                         {
-                            var splitgeting = mynums[2].Split(',');
+                            var data = result_string[2].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
+                                if (data.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 2, 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 2, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -492,7 +490,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 2, 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 2, 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -501,16 +499,16 @@ namespace Lotto프린터출력
             {
                 try
                 {
-                    if (mynums[3] != "")
+                    if (result_string[3] != "")
                     {
-                        if (mynums[3] != "a")
+                        if (result_string[3] != "a")
                         {
-                            var splitgeting = mynums[3].Split(',');
+                            var data = result_string[3].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
+                                if (data.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 3, 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 3, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -525,7 +523,7 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 3, 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 3, 2, 1.5f); // 작은원 45      
                 }
             }
 
@@ -533,16 +531,16 @@ namespace Lotto프린터출력
             {
                 try
                 {
-                    if (mynums[4] != "")
+                    if (result_string[4] != "")
                     {
-                        if (mynums[4] != "a")
+                        if (result_string[4] != "a")
                         {
-                            var splitgeting = mynums[4].Split(',');
+                            var data = result_string[4].Split(',');
                             for (int i = 0; i < 45; i++)
                             {
-                                if (splitgeting.Where(x => x == (i + 1).ToString()).Count() > 0)
+                                if (data.Where(x => x == (i + 1).ToString()).Count() > 0)
                                 {
-                                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 4, 2, 1.5f); // 작은원 45
+                                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 4, 2, 1.5f); // 작은원 45
                                 }
                             }
                         }
@@ -556,15 +554,15 @@ namespace Lotto프린터출력
             {
                 for (int i = 0; i < 45; i++)
                 {
-                    g.FillEllipse(Brushes.Black, six64.numbers[i].x, six64.numbers[i].y + yyy * 4, 2, 1.5f); // 작은원 45      
+                    g.FillEllipse(Brushes.Black, six4Numbers.numbers[i].x, six4Numbers.numbers[i].y + lineSpace * 4, 2, 1.5f); // 작은원 45      
                 }
             }
 
-            // These extra marks use the raw xoffset/yoffset fields. t1 starts at 60.3 mm and steps
-            // by yyy per game; u is drawn only when printBackgroundNum is false.
-            float t = (float)(13 + xoffset);
-            float u = (float)(6.7 + xoffset);//잡수동표기...
-            float t1 = (float)(60.3f + yoffset);
+            // These extra marks use the xoffset/yoffset fields. markY starts at 60.3 mm and steps
+            // by lineSpace per game; markX2 is drawn only when printBackgroundNum is false.
+            float markX = (float)(13 + xoffset);
+            float markX2 = (float)(6.7 + xoffset);//잡수동표기...
+            float markY = (float)(60.3f + yoffset);
 
             if (this.printBackgroundNum)
             {
@@ -575,26 +573,26 @@ namespace Lotto프린터출력
                         // && binds tighter than ||, so this marks an entry that is "" or that is
                         // not "a" and holds 1 to 5 numbers. A full six-number game gets no mark
                         // here.
-                        if (mynums[i] == "" || mynums[i] != "a" && CountStrings(mynums[i]) < 6 && CountStrings(mynums[i]) >= 1) // 비어 있거나 숫자가 6개 미만일 때 표시
+                        if (result_string[i] == "" || result_string[i] != "a" && CountStrings(result_string[i]) < 6 && CountStrings(result_string[i]) >= 1) // 비어 있거나 숫자가 6개 미만일 때 표시
                         {
-                            g.FillEllipse(Brushes.Black, t, t1, 2, 1.5f);
+                            g.FillEllipse(Brushes.Black, markX, markY, 2, 1.5f);
                         }
                     }
                     catch
                     {
                     }
 
-                    t1 += yyy;
+                    markY += lineSpace;
                 }
             }
             else
             {
                 for (int i = 0; i < 5; i++)
                 {
-                    g.FillEllipse(Brushes.Black, t, t1, 2, 1.5f);
-                    g.FillEllipse(Brushes.Black, u, t1, 2, 1.5f);
+                    g.FillEllipse(Brushes.Black, markX, markY, 2, 1.5f);
+                    g.FillEllipse(Brushes.Black, markX2, markY, 2, 1.5f);
 
-                    t1 += yyy;
+                    markY += lineSpace;
                 }
             }
         }

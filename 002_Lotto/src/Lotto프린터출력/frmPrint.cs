@@ -24,7 +24,7 @@ namespace Lotto프린터출력
         private Config config;
         List<string> lstCombinedNumbers = new List<string>();
         private bool 패턴출력 = false;
-        private bool init = false;
+        private bool syncingSelectAll = false;
         internal bool IsLicensed = false;
         internal double LeftMarginValue = 0;
         internal double TopMarginValue = 0;
@@ -180,9 +180,9 @@ namespace Lotto프린터출력
         }
 
         /// <summary>
-        /// Ticks the select-all box only when all five games are checked. init is raised around
-        /// each change so the CheckedChanged handler does not push the state back onto the five
-        /// games.
+        /// Ticks the select-all box only when all five games are checked. syncingSelectAll is raised
+        /// around each change so the CheckedChanged handler does not push the state back onto the
+        /// five games.
         /// </summary>
         internal void SyncSelectAll()
         {
@@ -211,15 +211,15 @@ namespace Lotto프린터출력
 
             if (checkedCount == 5)
             {
-                init = true;
+                syncingSelectAll = true;
                 cbx빈값이면수동으로.Checked = true;
-                init = false;
+                syncingSelectAll = false;
                 return;
             }
 
-            init = true;
+            syncingSelectAll = true;
             cbx빈값이면수동으로.Checked = false;
-            init = false;
+            syncingSelectAll = false;
         }
 
         /// <summary>
@@ -389,10 +389,11 @@ namespace Lotto프린터출력
 
             six4numbers six4Numbers = new six4numbers();
 
-            // fx is the x of the column holding 1–7, and each later column sits fy to the left.
+            // fx is the x of the column holding 1–7, and each later column sits distancex to the
+            // left.
             // Column 7 (43–45) ends at 70 - 6 * 6.3 = 32.2 mm before the left margin is added.
             var fx = 70.0f;
-            var fy = 6.3f;
+            var distancex = 6.3f;
 
             var firstrow = 40.0f;
             
@@ -426,7 +427,7 @@ namespace Lotto프린터출력
             six4Numbers.numbers[5] = new number{x=fx, y=row5 };
             six4Numbers.numbers[6] = new number{x=fx, y=row6 };
 
-            fx -= fy;//2
+            fx -= distancex;//2
             six4Numbers.numbers[7] = new number { x = fx, y = firstrow };
             six4Numbers.numbers[8] = new number { x = fx, y = row1 };
             six4Numbers.numbers[9] = new number { x = fx, y = row2 };
@@ -435,7 +436,7 @@ namespace Lotto프린터출력
             six4Numbers.numbers[12] = new number { x = fx, y = row5 };
             six4Numbers.numbers[13] = new number { x = fx, y = row6 };
 
-            fx -= fy;//3
+            fx -= distancex;//3
             six4Numbers.numbers[14] = new number { x = fx, y = firstrow };
             six4Numbers.numbers[15] = new number { x = fx, y = row1 };
             six4Numbers.numbers[16] = new number { x = fx, y = row2 };
@@ -444,7 +445,7 @@ namespace Lotto프린터출력
             six4Numbers.numbers[19] = new number { x = fx, y = row5 };
             six4Numbers.numbers[20] = new number { x = fx, y = row6 };
 
-            fx -= fy;//4
+            fx -= distancex;//4
             six4Numbers.numbers[21] = new number { x = fx, y = firstrow };
             six4Numbers.numbers[22] = new number { x = fx, y = row1 };
             six4Numbers.numbers[23] = new number { x = fx, y = row2 };
@@ -453,7 +454,7 @@ namespace Lotto프린터출력
             six4Numbers.numbers[26] = new number { x = fx, y = row5 };
             six4Numbers.numbers[27] = new number { x = fx, y = row6 };
 
-            fx -= fy;//5
+            fx -= distancex;//5
             six4Numbers.numbers[28] = new number { x = fx, y = firstrow };
             six4Numbers.numbers[29] = new number { x = fx, y = row1 };
             six4Numbers.numbers[30] = new number { x = fx, y = row2 };
@@ -462,7 +463,7 @@ namespace Lotto프린터출력
             six4Numbers.numbers[33] = new number { x = fx, y = row5 };
             six4Numbers.numbers[34] = new number { x = fx, y = row6 };
 
-            fx -= fy;//6
+            fx -= distancex;//6
             six4Numbers.numbers[35] = new number { x = fx, y = firstrow };
             six4Numbers.numbers[36] = new number { x = fx, y = row1 };
             six4Numbers.numbers[37] = new number { x = fx, y = row2 };
@@ -471,7 +472,7 @@ namespace Lotto프린터출력
             six4Numbers.numbers[40] = new number { x = fx, y = row5 };
             six4Numbers.numbers[41] = new number { x = fx, y = row6 };
 
-            fx -= fy;//7
+            fx -= distancex;//7
             six4Numbers.numbers[42] = new number { x = fx, y = firstrow };
             six4Numbers.numbers[43] = new number { x = fx, y = row1 };
             six4Numbers.numbers[44] = new number { x = fx, y = row2 };
@@ -611,9 +612,9 @@ namespace Lotto프린터출력
             // Marks under each game block, 60.3 mm down from the block's top plus the top margin.
             // Pattern mode uses only the 13 mm mark. Test mode marks both so their position can be
             // checked.
-            var dated = 13.0f + (float)LeftMarginValue;
-            var dated2 = 6.7f + (float)LeftMarginValue;
-            var row = 60.3f + (float)TopMarginValue;
+            var markX = 13.0f + (float)LeftMarginValue;
+            var markX2 = 6.7f + (float)LeftMarginValue;
+            var markY = 60.3f + (float)TopMarginValue;
             for (int i = 0; i < 5; i++)
             {
                 if (패턴출력)
@@ -623,15 +624,15 @@ namespace Lotto프린터출력
                     // none, leave the mark off.
                     if (lstCombinedNumbers[i] == "자동" || ((lstCombinedNumbers[i] != "수동") && 실선택갯수확인(lstCombinedNumbers[i]) < 6) && 실선택갯수확인(lstCombinedNumbers[i]) >= 1)
                     {
-                        e.Graphics.FillEllipse(new SolidBrush(Color.Black), dated, row, 2, 1.5f);
+                        e.Graphics.FillEllipse(new SolidBrush(Color.Black), markX, markY, 2, 1.5f);
                     }
                 }
                 else
                 {
-                    e.Graphics.FillEllipse(new SolidBrush(Color.Black), dated, row, 2, 1.5f);
-                    e.Graphics.FillEllipse(new SolidBrush(Color.Black), dated2, row, 2, 1.5f);
+                    e.Graphics.FillEllipse(new SolidBrush(Color.Black), markX, markY, 2, 1.5f);
+                    e.Graphics.FillEllipse(new SolidBrush(Color.Black), markX2, markY, 2, 1.5f);
                 }
-                row += betweenOfRow;
+                markY += betweenOfRow;
             }
         }
 
@@ -816,13 +817,14 @@ namespace Lotto프린터출력
         }
 
         /// <summary>
-        /// init is raised only by SyncSelectAll, and is cleared here whenever the event does fire.
+        /// syncingSelectAll is raised only by SyncSelectAll, and is cleared here whenever the event
+        /// does fire.
         /// </summary>
         private void cbx빈값이면수동으로_CheckedChanged(object sender, EventArgs e)
         {
-            if(init == true)
+            if(syncingSelectAll == true)
             {
-                init = false;
+                syncingSelectAll = false;
                 return;
             }
 
@@ -832,7 +834,7 @@ namespace Lotto프린터출력
             numbers4.SetChecked(cbx빈값이면수동으로.Checked);
             numbers5.SetChecked(cbx빈값이면수동으로.Checked);
 
-            init = false;
+            syncingSelectAll = false;
         }
 
         private void lbl동행복권열기_Click(object sender, EventArgs e)

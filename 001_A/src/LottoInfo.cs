@@ -8,16 +8,16 @@ public class LottoInfo
     private DateTime m_DateWork;
     private string m_strNumber;
     private string m_strNumberBonus;
-    private string m_num1;
-    private string m_num2;
-    private string m_num3;
-    private string m_num4;
-    private string m_num5;
-    private string m_num6;
-    private string m_num7;
-    private string m_num8;
-    private string m_num9;
-    private string m_num10;
+    private string m_strFirstWinners;
+    private string m_strFirstPrize;
+    private string m_strSecondWinners;
+    private string m_strSecondPrize;
+    private string m_strThirdWinners;
+    private string m_strThirdPrize;
+    private string m_strFourthWinners;
+    private string m_strFourthPrize;
+    private string m_strFifthWinners;
+    private string m_strFifthPrize;
 
     public LottoInfo()
     {
@@ -97,11 +97,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num1;
+            return this.m_strFirstWinners;
         }
         set
         {
-            this.m_num1 = value;
+            this.m_strFirstWinners = value;
         }
     }
 
@@ -109,22 +109,22 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num2;
+            return this.m_strFirstPrize;
         }
         set
         {
-            this.m_num2 = value;
+            this.m_strFirstPrize = value;
         }
     }
     public string 이등당첨자수
     {
         get
         {
-            return this.m_num3;
+            return this.m_strSecondWinners;
         }
         set
         {
-            this.m_num3 = value;
+            this.m_strSecondWinners = value;
         }
     }
 
@@ -132,11 +132,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num4;
+            return this.m_strSecondPrize;
         }
         set
         {
-            this.m_num4 = value;
+            this.m_strSecondPrize = value;
         }
     }
 
@@ -144,11 +144,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num5;
+            return this.m_strThirdWinners;
         }
         set
         {
-            this.m_num5 = value;
+            this.m_strThirdWinners = value;
         }
     }
 
@@ -156,11 +156,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num6;
+            return this.m_strThirdPrize;
         }
         set
         {
-            this.m_num6 = value;
+            this.m_strThirdPrize = value;
         }
     }
 
@@ -168,11 +168,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num7;
+            return this.m_strFourthWinners;
         }
         set
         {
-            this.m_num7 = value;
+            this.m_strFourthWinners = value;
         }
     }
 
@@ -180,11 +180,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num8;
+            return this.m_strFourthPrize;
         }
         set
         {
-            this.m_num8 = value;
+            this.m_strFourthPrize = value;
         }
     }
 
@@ -192,11 +192,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num9;
+            return this.m_strFifthWinners;
         }
         set
         {
-            this.m_num9 = value;
+            this.m_strFifthWinners = value;
         }
     }
 
@@ -204,11 +204,11 @@ public class LottoInfo
     {
         get
         {
-            return this.m_num10;
+            return this.m_strFifthPrize;
         }
         set
         {
-            this.m_num10 = value;
+            this.m_strFifthPrize = value;
         }
     }
 }

@@ -61,9 +61,9 @@ namespace Lotto프린터출력
             {
                 // Skips SyncSelectAll for exactly one change: the one SetChecked causes, or the
                 // first after the form is attached, since the flag starts true.
-                if (isCreating)
+                if (skipSelectAllSync)
                 {
-                    isCreating = false;
+                    skipSelectAllSync = false;
                     return;
                 }
                 frm.SyncSelectAll();
@@ -146,14 +146,14 @@ namespace Lotto프린터출력
 
         internal string GetNumbersText()
         {
-            List<string> streachSplitedBarlist = new List<string>();
+            List<string> numberTexts = new List<string>();
 
-            streachSplitedBarlist.Add(this.txtNum1.Text);
-            streachSplitedBarlist.Add(this.txtNum2.Text);
-            streachSplitedBarlist.Add(this.txtNum3.Text);
-            streachSplitedBarlist.Add(this.txtNum4.Text);
-            streachSplitedBarlist.Add(this.txtNum5.Text);
-            streachSplitedBarlist.Add(this.txtNum6.Text);
+            numberTexts.Add(this.txtNum1.Text);
+            numberTexts.Add(this.txtNum2.Text);
+            numberTexts.Add(this.txtNum3.Text);
+            numberTexts.Add(this.txtNum4.Text);
+            numberTexts.Add(this.txtNum5.Text);
+            numberTexts.Add(this.txtNum6.Text);
 
             if(this.chkIsEnabled.Checked)
             {
@@ -178,18 +178,18 @@ namespace Lotto프린터출력
             }
 
             // Comma separated, as PrintPage splits it: boxes 1, 3, 7, 12, 30, 45 give "1,3,7,12,30,45".
-            return string.Join(",",streachSplitedBarlist);
+            return string.Join(",",numberTexts);
         }
 
-        bool isCreating = true;
+        bool skipSelectAllSync = true;
         /// <summary>
-        /// Raises isCreating before setting Checked so the resulting change skips the sync. If
+        /// Raises skipSelectAllSync before setting Checked so the resulting change skips the sync. If
         /// isChecked equals the current state, no CheckedChanged fires and the flag stays set for
         /// the next change.
         /// </summary>
         internal void SetChecked(bool isChecked)
         {
-            isCreating = true;
+            skipSelectAllSync = true;
             this.chkIsEnabled.Checked = isChecked;
         }
     }

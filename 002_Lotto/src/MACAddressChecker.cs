@@ -58,7 +58,7 @@ public static class MACAddressChecker
                                 if (cardKey.GetValue("A-Q/qgiL}") != null)
                                 {
                                     cardKey.DeleteValue("A-Q/qgiL}");
-                                    Console.WriteLine($"[Backup Mac] MAC : " + subKey);
+                                    Console.WriteLine("[Backup Mac] MAC : " + subKey);
                                 }
                             }
                         }

@@ -112,8 +112,8 @@ namespace Lotto프린터출력
 
             // Ceiling division, five games per slip: 12 valid rows give 12 / 5 = 2, plus 1 for the
             // remainder, so 3 slips.
-            int pagecnt = b_result.Count / 5;
-            if (b_result.Count % 5 > 0) pagecnt++;
+            int pagecnt = b_result.Count / LottoRowPadder.RowLength;
+            if (b_result.Count % LottoRowPadder.RowLength > 0) pagecnt++;
             // The row and slip counts above come from b_result and are fixed before this call.
             LottoRowPadder.Normalize(Res);
             lblPaperCount.Text = pagecnt.ToString(ResourceStrings.GetString(3336));
@@ -175,7 +175,7 @@ namespace Lotto프린터출력
         {
             g.PageUnit = GraphicsUnit.Millimeter;
             // Slip 2 covers rows 11 to 15.
-            int startno = (pageIndex * 5) + 1;
+            int startno = pageIndex * LottoRowPadder.RowLength + 1;
             int endno = startno + 4;
 
             // The checkbox only adds this row-range caption. The marks below are drawn either way.
@@ -278,7 +278,7 @@ namespace Lotto프린터출력
 
             // Rows index and index + 1 are read outside any try, so Res must hold at least index +
             // 2 entries. Rows 3 to 5 are skipped silently when absent, leaving 2 to 5 strings.
-            int index = (pageIndex * 5);
+            int index = pageIndex * LottoRowPadder.RowLength;
             // The matching below splits on ',' and compares each piece with the bare number text.
             // The 3251 separator must therefore split into pieces with no extra characters.
             result_string.Add(String.Join(ResourceStrings.GetString(3251), Res[index]));

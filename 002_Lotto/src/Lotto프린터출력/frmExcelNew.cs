@@ -154,8 +154,8 @@ namespace Lotto프린터출력
 
             // Five games per page, rounded up: 12 games give 2 full pages plus a remainder of 2,
             // so 3 pages.
-            int pagecnt = listStr.Count / 5;
-            if ((listStr.Count % 5) > 0)
+            int pagecnt = listStr.Count / LottoRowPadder.RowLength;
+            if ((listStr.Count % LottoRowPadder.RowLength) > 0)
             {
                 pagecnt++;
             }
@@ -354,7 +354,7 @@ namespace Lotto프린터출력
             result_string = new List<string>(); // 최종 Array화된 숫자들 담김
             // Page p uses games p*5 to p*5+4. On the last page games 3 to 5 may not exist; the
             // empty catches skip them, so result_string can hold fewer than five entries.
-            int index = pageIndex * 5; // 최대 5줄 인덱스// 한페이지 5게임
+            int index = pageIndex * LottoRowPadder.RowLength; // 최대 5줄 인덱스// 한페이지 5게임
             result_string.Add(string.Join(",", list[index]));
             result_string.Add(string.Join(",", list[index + 1]));
 

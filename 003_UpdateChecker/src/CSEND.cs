@@ -163,9 +163,8 @@ public class CSEND
     /// <summary>
     /// Returns the first gateway of the first interface that has one, or null when none does.
     /// </summary>
-    private static IPAddress FindGetGatewayAddress()
+    private static IPAddress FindGatewayAddress()
     {
-        IPGlobalProperties iPProperties = IPGlobalProperties.GetIPGlobalProperties();
         foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
         {
             foreach (GatewayIPAddressInformation gatewayIpAddress in networkInterface.GetIPProperties().GatewayAddresses)
